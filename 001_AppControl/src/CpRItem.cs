@@ -1,0 +1,149 @@
+using System.Drawing;
+using System.ComponentModel;
+
+namespace AppControl
+{
+    /// <summary>
+    /// 自定义的矩形项
+    /// </summary>
+    public class CpRItem : IItem
+    {
+        string _name;
+        bool _selected;
+        object _tag;
+        string _text;
+        RectangleF _rectangle;
+        ControlState _state;
+        float _value;
+        bool _visible;
+        Color _backColor;
+
+        public CpRItem()
+        {
+            // New items are visible and get a semi-transparent purple fill, alpha 50 of 255. This
+            // does not match the "Red" default declared on BackColor, so the designer always
+            // treats the colour as changed and serialises it.
+            this.Visible = true;
+            this.BackColor = Color.FromArgb(50, 192, 0, 192);
+        }
+
+        public string Name
+        {
+            get
+            {
+                return _name;
+            }
+            set
+            {
+                _name = value;
+            }
+        }
+
+        public bool IsSelect
+        {
+            get
+            {
+                return _selected;
+            }
+            set
+            {
+                _selected = value;
+            }
+        }
+
+        public object Tag
+        {
+            get
+            {
+                return _tag;
+            }
+            set
+            {
+                _tag = value;
+            }
+        }
+
+        /// <summary>
+        /// This DefaultValue is designer metadata only. The field starts as null, not "CpRItem", so
+        /// the designer serialises the Text even when it is left empty.
+        /// </summary>
+        [DefaultValue("CpRItem")]
+        public string Text
+        {
+            get
+            {
+                return _text;
+            }
+            set
+            {
+                _text = value;
+            }
+        }
+
+        public RectangleF Rectangle
+        {
+            get
+            {
+                return _rectangle;
+            }
+            set
+            {
+                _rectangle = value;
+            }
+        }
+
+        public ControlState MouseState
+        {
+            get
+            {
+                return _state;
+            }
+            set
+            {
+                _state = value;
+            }
+        }
+
+        public float Value
+        {
+            get
+            {
+                return _value;
+            }
+            set
+            {
+                _value = value;
+            }
+        }
+
+        /// <summary>
+        /// 是否显示
+        /// </summary>
+        [DefaultValue(true)]
+        public bool Visible
+        {
+            get
+            {
+                return _visible;
+            }
+            set
+            {
+                _visible = value;
+            }
+        }
+
+
+        [DefaultValue(typeof(Color), "Red")]
+        public Color BackColor
+        {
+            get
+            {
+                return _backColor;
+            }
+            set
+            {
+                _backColor = value;
+            }
+        }
+    }
+}
