@@ -9,7 +9,7 @@ using System.Drawing.Design;
 using System.Windows.Forms.Design;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
-using AppResource;
+using AppRes;
 
 namespace AppControl
 {
@@ -1824,11 +1824,11 @@ namespace AppControl
         private void GetButtonImage()
         {
             // Loads the embedded images, replacing any set through the image properties.
-            _activityImage = AssemblyHelper.GetImage("Brunette.NewTrackBar.activity.png");
-            _pressedImage  = AssemblyHelper.GetImage("Brunette.NewTrackBar.press.png");
-            _normalImage   = AssemblyHelper.GetImage("Brunette.NewTrackBar.normal.png");
-            _hoverImage    = AssemblyHelper.GetImage("Brunette.NewTrackBar.hover.png");
-            _enableImage   = AssemblyHelper.GetImage("Brunette.NewTrackBar.enable.png");
+            _activityImage = ImageHelper.GetImage("Brunette.NewTrackBar.activity.png");
+            _pressedImage  = ImageHelper.GetImage("Brunette.NewTrackBar.press.png");
+            _normalImage   = ImageHelper.GetImage("Brunette.NewTrackBar.normal.png");
+            _hoverImage    = ImageHelper.GetImage("Brunette.NewTrackBar.hover.png");
+            _enableImage   = ImageHelper.GetImage("Brunette.NewTrackBar.enable.png");
         }
         #endregion
         #endregion

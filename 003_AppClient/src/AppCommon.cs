@@ -8,7 +8,6 @@ using System.IO;
 using AppHelper;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using AppClient.ProcessClass;
 
 namespace AppClient
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using AppControl;
-using APPHelper;
+using AppHelper;
 using DevOperate;
 using System.IO;
 using AppRes;

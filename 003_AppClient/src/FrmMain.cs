@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using AppControl;
 using DevOperate;
 using System.IO;
-using Microsoft.DirectX.DirectSound;
 namespace AppClient
 {
     public partial class FrmMain : BaseForm, ILangForm

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace AppClient
+{
+    /// <summary>
+    /// 模块地址维护(管理员菜单，CSysMess.IsAdmin 为 true 时才可打开)
+    /// </summary>
+    public class FrmModIndex : Form
+    {
+    }
+}
