@@ -10,7 +10,8 @@ namespace Stubs
 {
     public class Microphone : IWaveIn
     {
-        private readonly ManualResetEvent _stop = new ManualResetEvent(true);
+        private readonly Stopwatch _clock = new Stopwatch(); // runs while recording
+        private readonly AutoResetEvent _wake = new AutoResetEvent(false);
 
         public Microphone()
         {
@@ -23,31 +24,33 @@ namespace Stubs
 
         public void StartRecording()
         {
-            if (!_stop.WaitOne(0))
+            if (_clock.IsRunning)
                 throw new InvalidOperationException("Already recording");
-            _stop.Reset();
+            _clock.Restart();
             new Thread(Run) { IsBackground = true }.Start();
         }
 
         public void StopRecording()
         {
-            _stop.Set();
+            _clock.Stop();
+            _wake.Set();
         }
 
+        // Hands on the silence due by the clock; once stopped, up to the moment of the stop.
         private void Run()
         {
-            Stopwatch clock = Stopwatch.StartNew();
             long given = 0;
-            bool stopped;
+            bool recording;
             do
             {
-                stopped = _stop.WaitOne(100);
+                _wake.WaitOne(100);
+                recording = _clock.IsRunning;
                 int block = WaveFormat.BlockAlign;
-                long due = (long)(clock.Elapsed.TotalSeconds * WaveFormat.AverageBytesPerSecond) / block * block;
+                long due = (long)(_clock.Elapsed.TotalSeconds * WaveFormat.AverageBytesPerSecond) / block * block;
                 if (due > given && DataAvailable != null)
                     DataAvailable(this, new WaveInEventArgs(new byte[due - given], (int)(due - given)));
                 given = due;
-            } while (!stopped);
+            } while (recording);
             if (RecordingStopped != null)
                 RecordingStopped(this, new StoppedEventArgs());
         }
