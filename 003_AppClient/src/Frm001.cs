@@ -501,10 +501,10 @@ namespace AppClient
 
                     string spePath = Application.StartupPath + "\\spe.xml";
                     var ds = new DataSet();
-                    // spe.xml is expected to exist by now, because AddSysSpe writes it whenever
-                    // the SpeFiles folder exists. If it holds no table, the file is copied but is
-                    // not listed.
-                    ds.ReadXml(spePath);
+                    // Without spe.xml (the first clip added) or a table in it, the file is only
+                    // copied here; AddSysSpe then lists it from the folder and writes spe.xml.
+                    if (File.Exists(spePath))
+                        ds.ReadXml(spePath);
                     if (ds.Tables.Count > 0)
                     {
                         int index = 1;
@@ -1387,6 +1387,8 @@ namespace AppClient
                                     this.btn_RecPlay.Tag = filePath;
                                     AudioConver.ConvertAudio(filePath, Application.StartupPath + "\\temp.mp3");
                                     btn_Rec.Selected = false;
+                                    this.btn_RecPlay.IsEnabled = true;
+                                    this.btn_RecSave.IsEnabled = true;
                                 }
 
                                 if (tm_Spe.Enabled)
