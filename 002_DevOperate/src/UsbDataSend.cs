@@ -166,6 +166,7 @@ namespace DevOperate
                                         catch
                                         {
                                             SetOnlineState(_write);
+                                            continue;
                                         }
                                         // This loop is bounded by the per-command timeout.
                                         waite = false;

@@ -1,0 +1,208 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AppClient;
+using AppControl;
+using DevOperate;
+using Stubs;
+using Xunit;
+
+/// <summary>
+/// Jobs 14 and 15: the options menu's firmware update and About, the minimise and close buttons.
+/// </summary>
+[Collection("Program")]
+public class UpdateAboutExitTests
+{
+    static T Field<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    /// <summary>Posts a click to the window's thread and waits for the modal form of type T it opens.</summary>
+    static T Opens<T>(Action click) where T : Form
+    {
+        T[] before = Open<T>();
+        AppWindow.Main.BeginInvoke(new MethodInvoker(click));
+        T dlg = null;
+        Assert.True(AppWindow.WaitFor(() => (dlg = Application.OpenForms.OfType<T>().Except(before).FirstOrDefault(f => f.Visible)) != null, 15000));
+        return dlg;
+    }
+
+    static T[] Open<T>()
+    {
+        return AppWindow.Ui(() => Application.OpenForms.OfType<T>().ToArray());
+    }
+
+    /// <summary>The text of the message box that the click shows; the box is closed.</summary>
+    static string Message(Action click)
+    {
+        FrmMessBox box = Opens<FrmMessBox>(click);
+        return AppWindow.Ui(() => { string t = AppWindow.Find(box, "lbl_Text").Text; box.Close(); return t; });
+    }
+
+    /// <summary>Picks the file through btn_BinPath's open file dialog (Mono's): types its path and clicks Open.</summary>
+    static void Choose(FrmUpdate u, string path)
+    {
+        Form dlg = null;
+        AppWindow.Main.BeginInvoke(new MethodInvoker(((SelectButton)AppWindow.Find(u, "btn_BinPath")).PerformClick));
+        Assert.True(AppWindow.WaitFor(() => (dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Open")) != null));
+        AppWindow.Ui(() =>
+        {
+            dlg.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            dlg.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            return 0;
+        });
+        Assert.True(AppWindow.WaitFor(() => AppWindow.Find(u, "txt_Path").Text == path));
+    }
+
+    static string Bin(string dir, string name, byte pid, byte chip, byte flag, byte major, byte minor, byte patch)
+    {
+        byte[] data = new byte[6 + 1000];
+        new Random(1).NextBytes(data);
+        new byte[] { pid, chip, flag, major, minor, patch }.CopyTo(data, 0);
+        string path = Path.Combine(dir, name);
+        File.WriteAllBytes(path, data);
+        return path;
+    }
+
+    [Fact]
+    public void Firmware_update_checks_the_file_runs_the_five_steps_and_reports_a_silent_device()
+    {
+        FrmMain m = AppWindow.Main;
+        DevicePlug.Plugged = true;
+        Assert.True(AppWindow.WaitFor(() => CSysMess.Dm.Online && m.Controls["FrmBar"] == null));
+        string dir = Path.Combine(Path.GetTempPath(), "upd" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        Form[] open = Open<Form>();
+        try
+        {
+            // The device (DevInfo): Pid 1, decoder chip (2) at 1.1.0.
+            ToolStripMenuItem item = Field<ToolStripMenuItem>(m, "ts_CheckUpdate");
+            FrmUpdate u = Opens<FrmUpdate>(item.PerformClick);
+            SelectButton start = (SelectButton)AppWindow.Find(u, "btn_Update");
+            Assert.Equal("请选择要固件类型！", Message(start.PerformClick));
+            AppWindow.Ui(() => { ((SelectButton)AppWindow.Find(u, "btn_2")).PerformClick(); return 0; });
+            Assert.Equal("文件不存在！", Message(start.PerformClick));
+            Choose(u, Bin(dir, "pid.bin", 2, 2, 2, 1, 2, 0));
+            Assert.Equal("固件与产品类型不匹配！", Message(start.PerformClick));
+            Choose(u, Bin(dir, "chip.bin", 1, 3, 2, 1, 2, 0));
+            Assert.Equal("固件类型不匹配！", Message(start.PerformClick));
+            Choose(u, Bin(dir, "old.bin", 1, 2, 2, 1, 1, 0));
+            Assert.Equal("固件版本号需比机器固件版本大！", Message(start.PerformClick));
+            string good = Bin(dir, "new.bin", 1, 2, 2, 1, 1, 1);
+            Choose(u, good);
+            // 1000 bytes after the header: 5 data frames; the device acks step 4 only when it got them all.
+            FrmMessBox box = Opens<FrmMessBox>(start.PerformClick);
+            MyProgressBar bar = (MyProgressBar)AppWindow.Find(u, "pBar");
+            Assert.Equal(new object[] { "升级成功！", 5, 5 }, AppWindow.Ui(() => new object[] { AppWindow.Find(box, "lbl_Text").Text, bar.Maximum, bar.Value }));
+            AppWindow.Ui(() => { box.Close(); return 0; });
+            Assert.True(AppWindow.WaitFor(() => !u.Visible && !CSysMess.IsUpdate));
+
+            u = Opens<FrmUpdate>(item.PerformClick);
+            start = (SelectButton)AppWindow.Find(u, "btn_Update");
+            AppWindow.Ui(() => { ((SelectButton)AppWindow.Find(u, "btn_2")).PerformClick(); return 0; });
+            Choose(u, good);
+            DevicePlug.Plugged = false;
+            Assert.Equal("硬件无响应返回数据，升级失败！", Message(start.PerformClick));
+            AppWindow.Ui(() => { ((MyImageButton)AppWindow.Find(u, "btn_Close")).PerformClick(); return 0; });
+            Assert.True(AppWindow.WaitFor(() => !u.Visible && !CSysMess.Dm.Online));
+        }
+        finally
+        {
+            AppWindow.Ui(() => { foreach (Form f in Open<Form>().Except(open).Reverse()) f.Close(); return 0; });
+            DevicePlug.Plugged = true;
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void About_shows_the_version_and_its_date_and_btn_Min_minimises()
+    {
+        FrmMain m = AppWindow.Main;
+        FrmAbout about = Opens<FrmAbout>(Field<ToolStripMenuItem>(m, "ts_About").PerformClick);
+        Assert.Equal("软件版本：V2.0.19 发布日期：2021-09-28", AppWindow.Ui(() =>
+        {
+            string t = AppWindow.Find(about, "lbl_Ver").Text + " " + AppWindow.Find(about, "lbl_VerDate").Text;
+            about.Close();
+            return t;
+        }));
+        try
+        {
+            // No window manager runs under Xvfb to carry the iconify request out, and Mono's getter
+            // asks X; the state the click set is Mono's own field.
+            Assert.Equal(FormWindowState.Minimized, AppWindow.Ui(() =>
+            {
+                ((MyImageButton)AppWindow.Find(m, "btn_Min")).PerformClick();
+                return typeof(Form).GetField("window_state", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+            }));
+        }
+        finally
+        {
+            AppWindow.Ui(() => m.WindowState = FormWindowState.Normal);
+        }
+    }
+
+    /// <summary>
+    /// The program itself, started as its users start it (mono, as root, MONO_IOMAP=all) in a copy of
+    /// its folder, is closed by a click on its btn_Close (xdotool): it removes temp.mp3 and SpeTemp
+    /// beside it and ends.
+    /// </summary>
+    [Fact]
+    public void Close_button_removes_temp_mp3_and_SpeTemp_and_ends_the_program()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "AppClient" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(dir, "SpeTemp"));
+        foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+            File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+        File.WriteAllBytes(Path.Combine(dir, "temp.mp3"), new byte[10]);
+        File.WriteAllBytes(Path.Combine(dir, "SpeTemp", "spem1.mp3"), new byte[10]);
+        string[] before = Windows();
+        ProcessStartInfo si = new ProcessStartInfo("mono", "AppClient.exe") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+        si.EnvironmentVariables["MONO_IOMAP"] = "all";
+        Process p = Process.Start(si);
+        try
+        {
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            string w = null;
+            for (int i = 0; i < 300 && w == null; i++, Thread.Sleep(100))
+                w = Windows().Except(before).FirstOrDefault();
+            Assert.NotNull(w);
+            Thread.Sleep(2000);
+            Assert.False(p.HasExited);
+            // Moved to the corner, where the test's own main window does not cover its btn_Close.
+            Run("windowmove " + w + " 0 0");
+            Run("windowraise " + w);
+            Run("mousemove --window " + w + " 1000 20 click 1");
+            Assert.True(p.WaitForExit(15000));
+            Assert.Equal(0, p.ExitCode);
+            Assert.False(File.Exists(Path.Combine(dir, "temp.mp3")));
+            Assert.False(Directory.Exists(Path.Combine(dir, "SpeTemp")));
+        }
+        finally
+        {
+            if (!p.HasExited) { p.Kill(); p.WaitForExit(5000); }
+            Directory.Delete(dir, true);
+        }
+    }
+
+    /// <summary>The top-level windows named MC500 (the program's main window).</summary>
+    static string[] Windows()
+    {
+        return Run("search --maxdepth 1 --name ^MC500$").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+    }
+
+    static string Run(string xdotool)
+    {
+        using (Process x = Process.Start(new ProcessStartInfo("xdotool", xdotool) { UseShellExecute = false, RedirectStandardOutput = true }))
+        {
+            string o = x.StandardOutput.ReadToEnd();
+            Assert.True(x.WaitForExit(10000));
+            return o;
+        }
+    }
+}
