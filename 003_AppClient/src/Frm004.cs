@@ -135,8 +135,8 @@ namespace AppClient
         {
             CSysMess.Dm.VolPar.AccIn = Convert.ToByte(this.btn_AccIn.Selected);
             // AccIn, Dodge and LstWetDry share the VolPar block. The whole block is resent with
-            // function 0x37 after AsynForVolPar runs.
-            AppCommon.AsynForVolPar();
+            // function 0x37 after AsynToVolPar has copied the current volumes, reverb and EQ into it.
+            AppCommon.AsynToVolPar();
             DataOpt.SendSet(0x37, CSysMess.Dm.VolPar);
             this.lbl_AccIn.ForeColor = this.btn_AccIn.Selected ? Color.FromArgb(0x6c, 190, 0x5e) : Color.FromArgb(0x7d, 0x7d, 0x7d);
         }
@@ -171,7 +171,7 @@ namespace AppClient
         private void btn_Dodge_Click(object sender, EventArgs e)
         {
             CSysMess.Dm.VolPar.Dodge = Convert.ToByte(this.btn_Dodge.Selected);
-            AppCommon.AsynForVolPar();
+            AppCommon.AsynToVolPar();
             DataOpt.SendSet(0x37, CSysMess.Dm.VolPar);
             this.lbl_Dodge.ForeColor = this.btn_Dodge.Selected ? Color.FromArgb(0x6c, 190, 0x5e) : Color.FromArgb(0x7d, 0x7d, 0x7d);
         }
@@ -179,7 +179,7 @@ namespace AppClient
         private void btn_LstWetDry_Click(object sender, EventArgs e)
         {
             CSysMess.Dm.VolPar.LstWetDry = Convert.ToByte(this.btn_LstWetDry.Selected);
-            AppCommon.AsynForVolPar();
+            AppCommon.AsynToVolPar();
             DataOpt.SendSet(0x37, CSysMess.Dm.VolPar);
             this.lbl_LstWetDry.ForeColor = this.btn_LstWetDry.Selected ? Color.FromArgb(0x6c, 190, 0x5e) : Color.FromArgb(0x7d, 0x7d, 0x7d);
         }
@@ -187,8 +187,7 @@ namespace AppClient
         private void btn_Noise_Click(object sender, EventArgs e)
         {
             CSysMess.Dm.VolStat.Noise = Convert.ToByte(this.btn_Noise.Selected);
-            // Noise lives in VolStat and is sent with function 0x22. Here the sync call is
-            // AsynToVolPar rather than AsynForVolPar.
+            // Noise lives in VolStat and is sent with function 0x22.
             AppCommon.AsynToVolPar();
             DataOpt.SendSet(0x22, CSysMess.Dm.VolStat);
             this.lbl_Noise.ForeColor = this.btn_Noise.Selected ? Color.FromArgb(0x6c, 190, 0x5e) : Color.FromArgb(0x7d, 0x7d, 0x7d);
