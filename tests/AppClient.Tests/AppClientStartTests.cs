@@ -75,6 +75,28 @@ static class AppWindow
         return false;
     }
 
+    /// <summary>Posts a click to the window's thread and waits for the modal form of type T it opens.</summary>
+    public static T Opens<T>(Action click) where T : Form
+    {
+        T[] before = Open<T>();
+        AppWindow.Main.BeginInvoke(new MethodInvoker(click));
+        T dlg = null;
+        Assert.True(AppWindow.WaitFor(() => (dlg = Application.OpenForms.OfType<T>().Except(before).FirstOrDefault(f => f.Visible)) != null, 15000));
+        return dlg;
+    }
+
+    public static T[] Open<T>()
+    {
+        return AppWindow.Ui(() => Application.OpenForms.OfType<T>().ToArray());
+    }
+
+    /// <summary>The text of the message box that the click shows; the box is closed.</summary>
+    public static string Message(Action click)
+    {
+        FrmMessBox box = Opens<FrmMessBox>(click);
+        return AppWindow.Ui(() => { string t = AppWindow.Find(box, "lbl_Text").Text; box.Close(); return t; });
+    }
+
     public static Control Find(Control c, string name)
     {
         return c.Controls.Find(name, true)[0];
@@ -160,9 +182,7 @@ public class AppClientStartTests
     static string[] ShowDevInfo<T>(FrmMain m, params string[] labels) where T : Form
     {
         ToolStripMenuItem item = (ToolStripMenuItem)typeof(FrmMain).GetField("ts_DevInf", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
-        m.BeginInvoke(new MethodInvoker(item.PerformClick));
-        T dlg = null;
-        Assert.True(AppWindow.WaitFor(() => (dlg = Application.OpenForms.OfType<T>().FirstOrDefault()) != null && dlg.Visible));
+        T dlg = AppWindow.Opens<T>(item.PerformClick);
         return AppWindow.Ui(() =>
         {
             string[] texts = labels.Select(l => AppWindow.Find(dlg, l).Text).ToArray();

@@ -156,6 +156,40 @@ public class PagesTests
         Assert.True(AppWindow.Ui(() => eq.Enabled && pop.IsEnabled));
     }
 
+    /// <summary>
+    /// Buttons 7-12 of the equaliser page load eqpar.eq. The page's designer holds buttons 1-6
+    /// only, so a button 7 is handed to the page's own click handler.
+    /// </summary>
+    [Fact]
+    public void Equaliser_file_presets_need_the_file_and_the_slot()
+    {
+        FrmMain m = Online();
+        Frm003 page = (Frm003)AppWindow.Find(m, "pnl_Jh").Controls[0];
+        SetMode(m, 3);
+        MethodInfo click = typeof(Frm003).GetMethod("btn_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+        SelectButton b7 = AppWindow.Ui(() => new SelectButton() { Name = "btn_7" });
+        Action press = () => click.Invoke(page, new object[] { b7, EventArgs.Empty });
+        string file = Application.StartupPath + "/eqpar.eq", aside = file + ".aside";
+        if (System.IO.File.Exists(file)) System.IO.File.Move(file, aside);
+        try
+        {
+            Assert.Equal("没有均衡器预设文件！", AppWindow.Message(press));
+            DevEqPar saved = new DevEqPar();
+            saved.EqGains.Gains[5] = 30;
+            System.IO.File.WriteAllBytes(file, ObjHelper.SerializeObject(new EqParSave() { Indexs = new byte[] { 8 }, EqPars = new[] { saved } }));
+            Assert.Equal("此号均衡器预设为空！", AppWindow.Message(press));
+            System.IO.File.WriteAllBytes(file, ObjHelper.SerializeObject(new EqParSave() { Indexs = new byte[] { 7 }, EqPars = new[] { saved } }));
+            Expect(0x30, DataOpt.KindSet, () => AppWindow.Ui(() => { press(); return 0; }));
+            Read(0x30);
+            Assert.Equal(new[] { 7, 30 }, new[] { CSysMess.Dm.EqPar.EqMode, CSysMess.Dm.EqPar.EqGains.Gains[5] });
+        }
+        finally
+        {
+            System.IO.File.Delete(file);
+            if (System.IO.File.Exists(aside)) System.IO.File.Move(aside, file);
+        }
+    }
+
     [Fact]
     public void Effects_keys_reverb_noise_and_switches()
     {

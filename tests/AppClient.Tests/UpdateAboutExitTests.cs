@@ -22,28 +22,6 @@ public class UpdateAboutExitTests
         return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 
-    /// <summary>Posts a click to the window's thread and waits for the modal form of type T it opens.</summary>
-    static T Opens<T>(Action click) where T : Form
-    {
-        T[] before = Open<T>();
-        AppWindow.Main.BeginInvoke(new MethodInvoker(click));
-        T dlg = null;
-        Assert.True(AppWindow.WaitFor(() => (dlg = Application.OpenForms.OfType<T>().Except(before).FirstOrDefault(f => f.Visible)) != null, 15000));
-        return dlg;
-    }
-
-    static T[] Open<T>()
-    {
-        return AppWindow.Ui(() => Application.OpenForms.OfType<T>().ToArray());
-    }
-
-    /// <summary>The text of the message box that the click shows; the box is closed.</summary>
-    static string Message(Action click)
-    {
-        FrmMessBox box = Opens<FrmMessBox>(click);
-        return AppWindow.Ui(() => { string t = AppWindow.Find(box, "lbl_Text").Text; box.Close(); return t; });
-    }
-
     /// <summary>Picks the file through btn_BinPath's open file dialog (Mono's): types its path and clicks Open.</summary>
     static void Choose(FrmUpdate u, string path)
     {
@@ -77,43 +55,43 @@ public class UpdateAboutExitTests
         Assert.True(AppWindow.WaitFor(() => CSysMess.Dm.Online && m.Controls["FrmBar"] == null));
         string dir = Path.Combine(Path.GetTempPath(), "upd" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        Form[] open = Open<Form>();
+        Form[] open = AppWindow.Open<Form>();
         try
         {
             // The device (DevInfo): Pid 1, decoder chip (2) at 1.1.0.
             ToolStripMenuItem item = Field<ToolStripMenuItem>(m, "ts_CheckUpdate");
-            FrmUpdate u = Opens<FrmUpdate>(item.PerformClick);
+            FrmUpdate u = AppWindow.Opens<FrmUpdate>(item.PerformClick);
             SelectButton start = (SelectButton)AppWindow.Find(u, "btn_Update");
-            Assert.Equal("请选择要固件类型！", Message(start.PerformClick));
+            Assert.Equal("请选择要固件类型！", AppWindow.Message(start.PerformClick));
             AppWindow.Ui(() => { ((SelectButton)AppWindow.Find(u, "btn_2")).PerformClick(); return 0; });
-            Assert.Equal("文件不存在！", Message(start.PerformClick));
+            Assert.Equal("文件不存在！", AppWindow.Message(start.PerformClick));
             Choose(u, Bin(dir, "pid.bin", 2, 2, 2, 1, 2, 0));
-            Assert.Equal("固件与产品类型不匹配！", Message(start.PerformClick));
+            Assert.Equal("固件与产品类型不匹配！", AppWindow.Message(start.PerformClick));
             Choose(u, Bin(dir, "chip.bin", 1, 3, 2, 1, 2, 0));
-            Assert.Equal("固件类型不匹配！", Message(start.PerformClick));
+            Assert.Equal("固件类型不匹配！", AppWindow.Message(start.PerformClick));
             Choose(u, Bin(dir, "old.bin", 1, 2, 2, 1, 1, 0));
-            Assert.Equal("固件版本号需比机器固件版本大！", Message(start.PerformClick));
+            Assert.Equal("固件版本号需比机器固件版本大！", AppWindow.Message(start.PerformClick));
             string good = Bin(dir, "new.bin", 1, 2, 2, 1, 1, 1);
             Choose(u, good);
             // 1000 bytes after the header: 5 data frames; the device acks step 4 only when it got them all.
-            FrmMessBox box = Opens<FrmMessBox>(start.PerformClick);
+            FrmMessBox box = AppWindow.Opens<FrmMessBox>(start.PerformClick);
             MyProgressBar bar = (MyProgressBar)AppWindow.Find(u, "pBar");
             Assert.Equal(new object[] { "升级成功！", 5, 5 }, AppWindow.Ui(() => new object[] { AppWindow.Find(box, "lbl_Text").Text, bar.Maximum, bar.Value }));
             AppWindow.Ui(() => { box.Close(); return 0; });
             Assert.True(AppWindow.WaitFor(() => !u.Visible && !CSysMess.IsUpdate));
 
-            u = Opens<FrmUpdate>(item.PerformClick);
+            u = AppWindow.Opens<FrmUpdate>(item.PerformClick);
             start = (SelectButton)AppWindow.Find(u, "btn_Update");
             AppWindow.Ui(() => { ((SelectButton)AppWindow.Find(u, "btn_2")).PerformClick(); return 0; });
             Choose(u, good);
             DevicePlug.Plugged = false;
-            Assert.Equal("硬件无响应返回数据，升级失败！", Message(start.PerformClick));
+            Assert.Equal("硬件无响应返回数据，升级失败！", AppWindow.Message(start.PerformClick));
             AppWindow.Ui(() => { ((MyImageButton)AppWindow.Find(u, "btn_Close")).PerformClick(); return 0; });
             Assert.True(AppWindow.WaitFor(() => !u.Visible && !CSysMess.Dm.Online));
         }
         finally
         {
-            AppWindow.Ui(() => { foreach (Form f in Open<Form>().Except(open).Reverse()) f.Close(); return 0; });
+            AppWindow.Ui(() => { foreach (Form f in AppWindow.Open<Form>().Except(open).Reverse()) f.Close(); return 0; });
             DevicePlug.Plugged = true;
             Directory.Delete(dir, true);
         }
@@ -123,7 +101,7 @@ public class UpdateAboutExitTests
     public void About_shows_the_version_and_its_date_and_btn_Min_minimises()
     {
         FrmMain m = AppWindow.Main;
-        FrmAbout about = Opens<FrmAbout>(Field<ToolStripMenuItem>(m, "ts_About").PerformClick);
+        FrmAbout about = AppWindow.Opens<FrmAbout>(Field<ToolStripMenuItem>(m, "ts_About").PerformClick);
         Assert.Equal("软件版本：V2.0.19 发布日期：2021-09-28", AppWindow.Ui(() =>
         {
             string t = AppWindow.Find(about, "lbl_Ver").Text + " " + AppWindow.Find(about, "lbl_VerDate").Text;
