@@ -168,10 +168,10 @@ public class UpdateAboutExitTests
         }
     }
 
-    /// <summary>The top-level windows named MC500 (the program's main window).</summary>
+    /// <summary>The top-level windows with the main window's title.</summary>
     static string[] Windows()
     {
-        return Run("search --maxdepth 1 --name ^MC500$").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        return Run("search --maxdepth 1 --name ^" + AppWindow.Ui(() => AppWindow.Main.Text) + "$").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
     }
 
     static string Run(string xdotool)
