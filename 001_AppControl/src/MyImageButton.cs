@@ -280,21 +280,10 @@ namespace AppControl
                 return;
             Graphics g = pe.Graphics;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            TextFormatFlags flags = GetTextFormatFlags(_textAlign);
+            TextFormatFlags flags = MyLightButton.GetTextFormatFlags(_textAlign, false);
             if (_projection)
                 TextRenderer.DrawText(g, this.Text, this.Font, new Rectangle(_offsetx + _projecOffset, _offsety + _projecOffset, this.Width, this.Height), _projecColor, flags);
             TextRenderer.DrawText(g, this.Text, this.Font, new Rectangle(_offsetx, _offsety, this.Width, this.Height), _fontColor, flags);
-        }
-
-        internal static TextFormatFlags GetTextFormatFlags(ContentAlignment alignment)
-        {
-            TextFormatFlags flags = TextFormatFlags.SingleLine;
-            int a = (int)alignment;
-            if ((a & 0x222) != 0) flags |= TextFormatFlags.HorizontalCenter;
-            else if ((a & 0x444) != 0) flags |= TextFormatFlags.Right;
-            if ((a & 0x070) != 0) flags |= TextFormatFlags.VerticalCenter;
-            else if ((a & 0x700) != 0) flags |= TextFormatFlags.Bottom;
-            return flags;
         }
     }
 }

@@ -97,6 +97,26 @@ static class AppWindow
         return AppWindow.Ui(() => { string t = AppWindow.Find(box, "lbl_Text").Text; box.Close(); return t; });
     }
 
+    /// <summary>Plugs the device in and waits until the window is online, has read the device and enabled its pages.</summary>
+    public static FrmMain Online()
+    {
+        DevicePlug.Plugged = true;
+        Assert.True(WaitFor(() => CSysMess.Dm.Online && Main.Controls["FrmBar"] == null && Find(Main, "pnl_Left").Enabled));
+        return Main;
+    }
+
+    /// <summary>Runs click (posted), which opens a file dialog (Mono's); types path into it and presses its button.</summary>
+    public static void PickFile(Action click, string path, string button = "Open")
+    {
+        Form dlg = Opens<Form>(click);
+        Ui(() =>
+        {
+            dlg.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            dlg.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+            return 0;
+        });
+    }
+
     public static Control Find(Control c, string name)
     {
         return c.Controls.Find(name, true)[0];

@@ -16,14 +16,6 @@ using Xunit;
 [Collection("Program")]
 public class PagesTests
 {
-    static FrmMain Online()
-    {
-        FrmMain m = AppWindow.Main;
-        DevicePlug.Plugged = true;
-        Assert.True(AppWindow.WaitFor(() => CSysMess.Dm.Online && m.Controls["FrmBar"] == null && AppWindow.Find(m, "pnl_Yx").Enabled));
-        return m;
-    }
-
     static T Get<T>(Control c, string name) where T : Control
     {
         return (T)AppWindow.Find(c, name);
@@ -93,7 +85,7 @@ public class PagesTests
     [Fact]
     public void Volume_knobs_mutes_meters_and_reset()
     {
-        FrmMain m = Online();
+        FrmMain m = AppWindow.Online();
         KobTextValue mic = Get<KobTextValue>(m, "kob_Mic"), acc = Get<KobTextValue>(m, "kob_Acc"), mus = Get<KobTextValue>(m, "kob_Musical");
         LedCtr ledMic = Get<LedCtr>(m, "led_Mic");
         Control micMute = AppWindow.Find(m, "btn_MicMute");
@@ -128,7 +120,7 @@ public class PagesTests
     [Fact]
     public void Equaliser_sliders_presets_and_locks()
     {
-        FrmMain m = Online();
+        FrmMain m = AppWindow.Online();
         Control page = AppWindow.Find(m, "pnl_Jh").Controls[0];
         SetMode(m, 3);
         EqCtr eq = Get<EqCtr>(page, "eqc_2");
@@ -163,7 +155,7 @@ public class PagesTests
     [Fact]
     public void Equaliser_file_presets_need_the_file_and_the_slot()
     {
-        FrmMain m = Online();
+        FrmMain m = AppWindow.Online();
         Frm003 page = (Frm003)AppWindow.Find(m, "pnl_Jh").Controls[0];
         SetMode(m, 3);
         MethodInfo click = typeof(Frm003).GetMethod("btn_Click", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -193,7 +185,7 @@ public class PagesTests
     [Fact]
     public void Effects_keys_reverb_noise_and_switches()
     {
-        FrmMain m = Online();
+        FrmMain m = AppWindow.Online();
         Control page = AppWindow.Find(m, "pnl_Dy").Controls[0];
         SetMode(m, 3);
         KobTextValue rev = Get<KobTextValue>(page, "kob_RevVol"), delay = Get<KobTextValue>(page, "kob_Delay"), noise = Get<KobTextValue>(page, "kob_NoiseLevel");

@@ -20,10 +20,7 @@ public class SoundPageTests
 {
     static Frm001 Page()
     {
-        FrmMain m = AppWindow.Main;
-        DevicePlug.Plugged = true;
-        Assert.True(AppWindow.WaitFor(() => CSysMess.Dm.Online && AppWindow.Find(m, "pnl_Left").Enabled && m.Controls["FrmBar"] == null));
-        return (Frm001)AppWindow.Find(m, "pnl_Left").Controls[0];
+        return (Frm001)AppWindow.Find(AppWindow.Online(), "pnl_Left").Controls[0];
     }
 
     static T Get<T>(Control c, string name) where T : class
@@ -101,18 +98,6 @@ public class SoundPageTests
         return path;
     }
 
-    /// <summary>Clicks the control and picks the file in the file dialog that it opens.</summary>
-    static void PickFile(Control c, string file, string button = "Open")
-    {
-        Click(c);
-        Form dlg = Dialog<Form>();
-        Post(() =>
-        {
-            dlg.Controls.OfType<ComboBox>().First(x => x.GetType() == typeof(ComboBox) && x.Text == "").Text = file;
-            dlg.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
-        });
-    }
-
     static bool Ack(List<byte[]> f, byte fun) { return f.Any(x => x[3] == fun && x[4] == DataOpt.KindSet); }
 
     [Fact]
@@ -178,12 +163,12 @@ public class SoundPageTests
                 Assert.Equal(Enumerable.Range(1, 10).Select(i => "spc_m_" + i).Concat(new[] { "spc_add" }),
                     AppWindow.Ui(() => panel.Controls.Cast<Control>().Select(c => c.Name).ToArray()));
                 Control add = Get<Control>(p, "spc_add").Controls["btn"];
-                PickFile(add, Mp3(dir, "long", 11));
+                AppWindow.PickFile(() => Click(add), Mp3(dir, "long", 11));
                 Assert.Equal("音乐时长不能超过10秒！", Msg());
-                PickFile(add, Mp3(dir, "short", 2));
+                AppWindow.PickFile(() => Click(add), Mp3(dir, "short", 2));
                 Assert.True(AppWindow.WaitFor(() => panel.Controls.Count == 12 && tile("spc_m_11").BtnText == "short"));
                 Assert.True(File.Exists(Beside("SpeFiles\\short.mp3")));
-                PickFile(Get<Control>(p, "spc_add").Controls["btn"], Path.Combine(dir, "short.mp3"));
+                AppWindow.PickFile(() => Click(Get<Control>(p, "spc_add").Controls["btn"]), Path.Combine(dir, "short.mp3"));
                 Assert.Equal("已存在相同名称的文件！", Msg());
                 var sbar = Get<AppControl.MyVScrollbar>(p, "sbar");
                 var scroll = ((ScrollableControl)panel).VerticalScroll;
@@ -316,7 +301,7 @@ public class SoundPageTests
                 Assert.InRange(AppWindow.Ui(() => bar.MaxValue), seconds - 0.3, seconds + 0.3);
                 Assert.True(AppWindow.WaitFor(() => !recPlay.Selected && bar.Value == 0 && playTime.Text == "00:00:00"));
 
-                PickFile(recSave, saved, "Save");
+                AppWindow.PickFile(() => Click(recSave), saved, "Save");
                 Assert.True(AppWindow.WaitFor(() => File.Exists(saved)));
                 Assert.Equal(File.ReadAllBytes(Beside("temp.mp3")), File.ReadAllBytes(saved));
 

@@ -22,18 +22,10 @@ public class UpdateAboutExitTests
         return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 
-    /// <summary>Picks the file through btn_BinPath's open file dialog (Mono's): types its path and clicks Open.</summary>
+    /// <summary>Picks the file through btn_BinPath's open file dialog.</summary>
     static void Choose(FrmUpdate u, string path)
     {
-        Form dlg = null;
-        AppWindow.Main.BeginInvoke(new MethodInvoker(((SelectButton)AppWindow.Find(u, "btn_BinPath")).PerformClick));
-        Assert.True(AppWindow.WaitFor(() => (dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Open")) != null));
-        AppWindow.Ui(() =>
-        {
-            dlg.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            dlg.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            return 0;
-        });
+        AppWindow.PickFile(((SelectButton)AppWindow.Find(u, "btn_BinPath")).PerformClick, path);
         Assert.True(AppWindow.WaitFor(() => AppWindow.Find(u, "txt_Path").Text == path));
     }
 
@@ -50,9 +42,7 @@ public class UpdateAboutExitTests
     [Fact]
     public void Firmware_update_checks_the_file_runs_the_five_steps_and_reports_a_silent_device()
     {
-        FrmMain m = AppWindow.Main;
-        DevicePlug.Plugged = true;
-        Assert.True(AppWindow.WaitFor(() => CSysMess.Dm.Online && m.Controls["FrmBar"] == null));
+        FrmMain m = AppWindow.Online();
         string dir = Path.Combine(Path.GetTempPath(), "upd" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
         Form[] open = AppWindow.Open<Form>();
