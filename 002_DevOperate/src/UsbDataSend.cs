@@ -31,9 +31,20 @@ namespace DevOperate
         public static Dictionary<string, Queue<byte[]>> ReceiveDataList = new Dictionary<string, Queue<byte[]>>();
         /// <summary>
         /// Frames waiting to be sent. The send loop empties it, and every failure clears it through
-        /// SetOnlineState.
+        /// SetOnlineState. The forms enqueue and clear it on their own threads, so it locks itself.
         /// </summary>
-        public static Queue<byte[]> DevFrameList = new Queue<byte[]>();
+        public static FrameQueue DevFrameList = new FrameQueue();
+
+        /// <summary>
+        /// A queue whose members lock it; Dequeue gives null when it is empty.
+        /// </summary>
+        public class FrameQueue : Queue<byte[]>
+        {
+            public new int Count { get { lock (this) return base.Count; } }
+            public new void Enqueue(byte[] item) { lock (this) base.Enqueue(item); }
+            public new byte[] Dequeue() { lock (this) return base.Count > 0 ? base.Dequeue() : null; }
+            public new void Clear() { lock (this) base.Clear(); }
+        }
 
 
         static long received_count = 0;
@@ -151,6 +162,7 @@ namespace DevOperate
                                         // Cleared before writing, so only a reply that arrives
                                         // after this write can set it to true.
                                         _resucc = false;
+                                        waite = false;
                                         try
                                         {
                                             if (UsbPort != null && UsbPort.SpecifiedDevice != null)
@@ -160,6 +172,7 @@ namespace DevOperate
                                             else
                                             {
                                                  SetOnlineState(_write);
+                                                 continue;
                                             }
 
                                         }
@@ -169,7 +182,6 @@ namespace DevOperate
                                             continue;
                                         }
                                         // This loop is bounded by the per-command timeout.
-                                        waite = false;
                                         DateTime startTime = System.DateTime.Now;
 
                                         while (startTime.AddMilliseconds(timeout) > System.DateTime.Now)
@@ -182,10 +194,9 @@ namespace DevOperate
                                             }
                                         }
 
-                                        // This loop is bounded by 5 s measured from the same
-                                        // start, so for the 10 s and 15 s commands it has usually
-                                        // expired already.
-                                        while (startTime.AddMilliseconds(5000) > System.DateTime.Now)
+                                        // Waits up to 5 s for the reply's handling to finish.
+                                        DateTime handled = System.DateTime.Now.AddMilliseconds(5000);
+                                        while (handled > System.DateTime.Now)
                                         {
                                             if (!waite)
                                             {
@@ -208,6 +219,7 @@ namespace DevOperate
                                                 received_count = 0;
                                                 Array.Clear(buffer, 0, 256);
                                                 _resucc = false;
+                                                waite = false;
                                                 try
                                                 {
                                                     if (UsbPort != null && UsbPort.SpecifiedDevice != null)
@@ -219,16 +231,17 @@ namespace DevOperate
                                                     else
                                                     {
                                                         SetOnlineState(_write);
+                                                        continue;
                                                     }
                                                 }
                                                 catch
                                                 {
                                                     SetOnlineState(_write);
+                                                    continue;
                                                 }
 
                                                 DateTime _startTime = System.DateTime.Now;
                                                 bool timeOut = false;
-                                                waite = false;
                                                 while (_startTime.AddMilliseconds(timeout) > System.DateTime.Now)
                                                 {
                                                     Thread.Sleep(1);
@@ -242,7 +255,8 @@ namespace DevOperate
                                                     }
                                                 }
 
-                                                while (_startTime.AddMilliseconds(5000) > System.DateTime.Now)
+                                                handled = System.DateTime.Now.AddMilliseconds(5000);
+                                                while (handled > System.DateTime.Now)
                                                 {
                                                     if (!waite)
                                                     {
@@ -367,18 +381,18 @@ namespace DevOperate
 
         /// <summary>
         /// Raises the update-failure event for command 0x08 and the load-failure event for 0x40. It
-        /// then drops all queued frames, closes the port and raises DevDisconnect. data must be
-        /// non-null and at least 4 bytes long.
+        /// then drops all queued frames, closes the port and raises DevDisconnect. data is null when
+        /// no frame has been sent yet.
         /// </summary>
         public static void SetOnlineState(byte[] data)
         {
-            if (data[3] == 0x08)
+            if (data != null && data[3] == 0x08)
             {
                 if(OnUpdateFail != null)
                     OnUpdateFail(new DevDisconnectEventArgs(data));
 
             }
-            if (data[3] == 0x40)
+            if (data != null && data[3] == 0x40)
             {
                 if (OnSpeLoadFail != null)
                     OnSpeLoadFail(new DevDisconnectEventArgs(data));
@@ -436,8 +450,7 @@ namespace DevOperate
             byte[] data = args.data;
             if (data == null)
             {
-                // _write is null if nothing has been sent yet.
-                string ds = CCommon.ByteToString(_write, _write.Length);
+                string ds = _write == null ? "" : CCommon.ByteToString(_write, _write.Length);
                 WriteLog.WriteMessage("下位机返回数据为空：" + ds);
                 Array.Clear(buffer, 0, 256);
                 received_count = 0;
@@ -447,7 +460,7 @@ namespace DevOperate
             // Anything that would go past 256 bytes discards the whole partial frame.
             if ((received_count + data.Length) > buffer.Length)
             {
-                string ds = CCommon.ByteToString(_write, _write.Length);
+                string ds = _write == null ? "" : CCommon.ByteToString(_write, _write.Length);
                 WriteLog.WriteMessage("数据超出范围：" + ds);
                 Array.Clear(buffer, 0, 256);
                 received_count = 0;
@@ -484,7 +497,7 @@ namespace DevOperate
 
             if (frameHeader == null || u != 0x5A5A)
             {
-                string ss = CCommon.ByteToString(_write, _write.Length);
+                string ss = _write == null ? "" : CCommon.ByteToString(_write, _write.Length);
                 string ds = CCommon.ByteToString(buffer, (int)received_count);
                 WriteLog.WriteMessage("帧头不正确,发送：" + ss + "\n\r接收：" + ds);
                 Array.Clear(buffer, 0, 256);
@@ -507,11 +520,11 @@ namespace DevOperate
                     received_count = 0;
                     // Only a reply whose command byte matches the sent frame counts as success.
                     // Other valid frames are still forwarded.
+                    waite = true;
                     if (_write != null && result != null && _write[3] == result[3])
                     {
                         _resucc = true;
                     }
-                    waite = true;
                     DataReceive.MReceiveData(_write, result);
                     waite = false;
                 }

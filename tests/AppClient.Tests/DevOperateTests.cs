@@ -150,8 +150,51 @@ public class DevOperateTests
             feed(good.Skip(4).ToArray());
             Assert.Equal(1, got);
             Assert.Equal(7, CSysMess.Dm.VolMode.Mode);
+
+            // before any frame is sent, a bad header or an oversized chunk is dropped as well
+            FieldInfo write = typeof(UsbDataSend).GetField("_write", BindingFlags.NonPublic | BindingFlags.Static);
+            write.SetValue(null, null);
+            feed(badHead);
+            feed(new byte[300]);
+            feed(good);
+            Assert.Equal(2, got);
         }
         finally { DataReceive.OnDataRecieved -= h; }
+    }
+
+    [Fact]
+    public void Frames_queued_before_any_send_while_offline_fail_and_the_loop_goes_on()
+    {
+        Connect();
+        typeof(UsbDataSend).GetField("_write", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        ManualResetEventSlim disc = new ManualResetEventSlim();
+        UsbDataSend.DevDisconnectHandler d = a => disc.Set();
+        UsbDataSend.DevDisconnect += d;
+        UsbDataSend.CloseUSB();
+        try
+        {
+            DataOpt.SendGet(0x22, (byte)Displaytype.DislayParam);
+            Assert.True(disc.Wait(3000));
+        }
+        finally { UsbDataSend.DevDisconnect -= d; }
+        Connect();
+        Reply(0x22, () => DataOpt.SendGet(0x22, (byte)Displaytype.DislayParam));
+    }
+
+    [Fact]
+    public void Frames_enqueued_from_several_threads_are_all_kept()
+    {
+        Connect();
+        UsbDataSend.SetWait(true);
+        try
+        {
+            Barrier go = new Barrier(4);
+            Thread[] threads = Enumerable.Range(0, 4).Select(i => new Thread(() => { go.SignalAndWait(); for (int n = 0; n < 500000; n++) UsbDataSend.DevFrameList.Enqueue(null); })).ToArray();
+            foreach (Thread t in threads) t.Start();
+            foreach (Thread t in threads) t.Join();
+            Assert.Equal(2000000, UsbDataSend.DevFrameList.Count);
+        }
+        finally { UsbDataSend.DevFrameList.Clear(); UsbDataSend.SetWait(false); }
     }
 
     [Fact]
