@@ -180,6 +180,7 @@ namespace AppClient
 				tg.DrawImage(b1,0,0);
 				g.DrawImage(temp,0,0);
 				tg.Dispose();
+				temp.Dispose();
 				b1.Dispose();
 				GC.Collect();
 			}
@@ -327,6 +328,7 @@ namespace AppClient
 			Rectangle destR = new Rectangle( new Point(pPartStartPointX,pPartStartPointY), new Size(pPartWidth, pPartHeight));
 			Rectangle origR = new Rectangle( new Point(pOrigStartPointX,pOrigStartPointY), new Size(pPartWidth, pPartHeight));
 			destG.DrawImage(originalImg,destR,origR,GraphicsUnit.Pixel); 
+			destG.Dispose();
 			return destBitmap;
 		}
 

@@ -94,9 +94,10 @@ namespace AppClient
 		{
 			if( _valueImage == null )
 				return;
-			// Fill height is Value/(MaxValue-MinValue) of the value image height; for example
-			// Value 10, Max 20 on a 100-pixel image gives 50 pixels.
-			float t_size = _value/(_maxValue-_minValue) * _valueImage.Height;
+			// Fill height is (Value-MinValue)/(MaxValue-MinValue) of the value image height; for
+			// example Value 10, Min 0, Max 20 on a 100-pixel image gives 50 pixels, and an empty
+			// range gives none.
+			float t_size = _maxValue > _minValue ? (_value-_minValue)/(_maxValue-_minValue) * _valueImage.Height : 0;
 			int t_size_int = Convert.ToInt32(t_size);
 			// Nothing is drawn at zero height, which also keeps GetPart from copying an empty
 			// region.
@@ -113,6 +114,7 @@ namespace AppClient
 
 			g.DrawImage(temp,0,0);
 			tg.Dispose();
+			temp.Dispose();
 			b1.Dispose();
 
 			GC.Collect();
@@ -141,6 +143,7 @@ namespace AppClient
 			// meter picture is what shows.
 			Rectangle origR = new Rectangle( new Point(0,_valueImage.Height-pPartHeight), new Size(pPartWidth, pPartHeight));
 			destG.DrawImage(originalImg,destR,origR,GraphicsUnit.Pixel); 
+			destG.Dispose();
 			return destBitmap;
 		}
 

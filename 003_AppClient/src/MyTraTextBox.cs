@@ -57,16 +57,17 @@ namespace AppClient
 				}
 				else if(inputlx == Inputtype.Integer || inputlx == Inputtype.Datetime)
 				{
-					// Character codes 42 to 57 are allowed, which covers the digits and also * + ,
-					// - . /; backspace, code 2 and Enter are also let through.
-					if((keyascii<42 || keyascii>57) && keyascii!=8 && keyascii!=2 && keyascii!=13)
+					// An integer box takes the digits and the minus sign, a date box character codes
+					// 42 to 57 (the digits and * + , - . /); backspace, code 2 and Enter are also let
+					// through.
+					if((keyascii<42 || keyascii>57 || (inputlx == Inputtype.Integer && keyascii<48 && keyascii!=45)) && keyascii!=8 && keyascii!=2 && keyascii!=13)
 					{
 						e.Handled=true;
 					}
 				}
 				else if(inputlx == Inputtype.Decimal)
 				{
-					if((keyascii<42 || keyascii>57) && e.KeyChar!='.' && keyascii!=8 && keyascii!=2 && keyascii!=13)
+					if((keyascii<48 || keyascii>57) && e.KeyChar!='.' && e.KeyChar!='-' && keyascii!=8 && keyascii!=2 && keyascii!=13)
 					{
 						e.Handled=true;
 					}

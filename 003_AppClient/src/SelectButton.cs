@@ -65,7 +65,9 @@ namespace AppClient
         public void PerformClick()
         {
             // This calls the base OnClick directly, so the override below is skipped and the
-            // selected state does not flip; it only raises the Click event.
+            // selected state does not flip; it passes DialogResult to the form and raises Click.
+            Form form = this.FindForm();
+            if (form != null && _DialogResult != DialogResult.None) form.DialogResult = _DialogResult;
             base.OnClick(EventArgs.Empty);
         }
 
@@ -516,6 +518,8 @@ namespace AppClient
             // so handlers already see the new value; a click from another mouse button returns
             // early and neither toggles nor raises Click.
             Selected = !_selected;
+            Form form = this.FindForm();
+            if (form != null && _DialogResult != DialogResult.None) form.DialogResult = _DialogResult;
             base.OnClick(e);
         }
         //
@@ -642,8 +646,8 @@ namespace AppClient
         //     true if the message was processed by the control; otherwise, false.
         public override bool PreProcessMessage(ref Message msg)
         {
-            // Every key-up and key-down reaching this control is reported as handled by returning
-            // true, even keys it ignores, so they never reach the base control or the form.
+            // Only the keys acted on below are reported as handled; the rest go to the base
+            // control and the form.
             if (msg.Msg == WM_KEYUP)
             {
                 if (_holdingSpace)
@@ -652,20 +656,18 @@ namespace AppClient
                     // below is Enter.
                     if (((int)msg.WParam) == 32)
                     {
-                        // OnMouseUp is handed null here, so the e.Button read in the override
-                        // throws a NullReferenceException on this path.
-                        this.OnMouseUp(null);
-                        // _holdingSpace is left true after a Space release, so a later Escape or
-                        // Tab key-up still takes the branch below.
+                        _holdingSpace = false;
+                        this.OnMouseUp(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
                         this.PerformClick();
+                        return true;
                     }
                     else if (((int)msg.WParam) == 27 || ((int)msg.WParam) == 0x9)
                     {
                         _holdingSpace = false;
-                        this.OnMouseUp(null);
+                        this.OnMouseUp(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+                        return true;
                     }
                 }
-                return true;
             }
             else if (msg.Msg == WM_KEYDOWN)
             {
@@ -674,16 +676,16 @@ namespace AppClient
                     // The Space press is remembered so that the key-up can complete a click; Enter
                     // clicks at once on key-down.
                     _holdingSpace = true;
-                    this.OnMouseDown(null);
+                    this.OnMouseDown(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+                    return true;
                 }
                 else if (((int)msg.WParam) == 13)
                 {
                     this.PerformClick();
+                    return true;
                 }
-                return true;
             }
-            else
-                return base.PreProcessMessage(ref msg);
+            return base.PreProcessMessage(ref msg);
         }
     }
 }

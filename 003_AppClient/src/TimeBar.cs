@@ -112,10 +112,10 @@ namespace AppClient
 			// paint surface in one call.
 			Bitmap temp = new Bitmap(this.Width,this.Height);
 			Graphics tg = Graphics.FromImage(temp);
-			// Fill width is Value/(MaxValue-MinValue) of the control width; MinValue is not
-			// subtracted from Value, so with Min 0, Max 20, Value 5 on a 200-pixel bar this gives
-			// 50 pixels.
-			float t_size = _value/(_maxValue-_minValue);		//计算当前值所占区域宽度比例
+			// Fill width is (Value-MinValue)/(MaxValue-MinValue) of the control width, so with
+			// Min 10, Max 20, Value 15 on a 200-pixel bar this gives 100 pixels; an empty range
+			// gives no fill.
+			float t_size = _maxValue > _minValue ? (_value-_minValue)/(_maxValue-_minValue) : 0;		//计算当前值所占区域宽度比例
 			t_size = t_size*(this.Width);				// 计算该图所占区域宽度
 			int t_size_int = Convert.ToInt32(t_size);	//变为整型
 			// A zero or negative width would fail in GetPart because a Bitmap cannot be created
@@ -126,15 +126,13 @@ namespace AppClient
 				tg.DrawImage(b1,0,0);
 				b1.Dispose();
 			}
-			else	// 画指针
+			else if(_headImage != null)	// 画指针
 			{
 				tg.DrawImage(_headImage,0,0,_headImage.Width,_headImage.Height);
 			}
-			// The head image is drawn at the left edge on every paint, whether or not a fill was
-			// drawn.
-			tg.DrawImage(_headImage,0,0,_headImage.Width,_headImage.Height);
 			g.DrawImage(temp,0,0);
 			tg.Dispose();
+			temp.Dispose();
 
 			GC.Collect();
 		}
@@ -163,7 +161,6 @@ namespace AppClient
 			destG.DrawImage(originalImg,destR,origR,GraphicsUnit.Pixel); 
 			if(_headImage != null)
 			{
-				destG.DrawImage(_headImage,0,0,_headImage.Width,_headImage.Height);
 				// The head marker is placed so its right edge meets the end of the fill, clamped
 				// to 0 when the fill is narrower than the head.
 				int l_headPoint = pPartWidth-_headImage.Width;
@@ -171,6 +168,7 @@ namespace AppClient
 					l_headPoint = 0;
 				destG.DrawImage(_headImage,l_headPoint,0,_headImage.Width,_headImage.Height);
 			}
+			destG.Dispose();
 			return destBitmap;
 		}
 

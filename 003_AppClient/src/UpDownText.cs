@@ -341,7 +341,7 @@ namespace AppClient
         /// <summary>
         /// 指定显示的小数位
         /// </summary>
-        [Category("附加属性"), DefaultValue(0), Description("指定显示的小数位")]
+        [Category("附加属性"), DefaultValue(1), Description("指定显示的小数位")]
         public int Places
         {
             get { return _places; }
@@ -484,7 +484,7 @@ namespace AppClient
         /// <summary>
         /// 数值的单位
         /// </summary>
-        [Category("附加属性"), DefaultValue(""), Description("单位")]
+        [Category("附加属性"), DefaultValue("dB"), Description("单位")]
         public string Unit
         {
             get { return _unit; }
@@ -624,7 +624,9 @@ namespace AppClient
             // the text box height (or a fixed 25), so the designer height is overridden.
             if (_showBorder)
             {
-                if (_drawImage)
+                // The drop-down button is drawn by the system in both modes, so in image mode it
+                // takes the drop-down layout below.
+                if (_drawImage && !_showDownButton)
                 {
                     // If any image is missing, it falls back to the borderless layout so nothing
                     // is drawn with null images.
@@ -1309,7 +1311,7 @@ namespace AppClient
                     }
                     break;
                 case 39:    //右箭头
-                    SendKeys.Send("-{TAB}");
+                    SendKeys.Send("{TAB}");
                     break;
                 case 13:
                     // Enter moves focus on, which triggers Validated and so commits the typed
@@ -1438,6 +1440,7 @@ namespace AppClient
             this.txt.Size = new System.Drawing.Size(40, 14);
             this.txt.TabIndex = 0;
             this.txt.Text = "123";
+            this.Controls.Add(this.txt);
             this.Image = ((System.Drawing.Image)(resources.GetObject("$this.Image")));
             this.Size = new System.Drawing.Size(121, 22);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -11,7 +12,8 @@ using Xunit;
 
 /// <summary>
 /// Jobs 10-12: the volume, equaliser and effects pages, driven through their own controls in the
-/// program's main window, checked against what the device stand-in keeps and what the pages show.
+/// program's main window, checked against what the device stand-in keeps and what the pages show;
+/// then the AppClient controls that the pages are built from (SelectButton, TimeBar, LedCtr).
 /// </summary>
 [Collection("Program")]
 public class PagesTests
@@ -226,5 +228,94 @@ public class PagesTests
         Assert.Equal(45, CSysMess.Dm.VolMode.Mode);
         Assert.True(AppWindow.Ui(() => !rev.Enabled && !delay.Enabled && rev.Value == 0 && Get<SelectButton>(page, "btn_45").Selected
             && AppWindow.Find(m, "lbl_Sound").Text == "电音"));
+    }
+
+    static Bitmap Solid(int w, int h, Color c)
+    {
+        Bitmap b = new Bitmap(w, h);
+        using (Graphics g = Graphics.FromImage(b))
+            g.Clear(c);
+        return b;
+    }
+
+    /// <summary>What the control's own OnPaint draws on a bitmap of its size.</summary>
+    static Bitmap Paint(Control c)
+    {
+        Bitmap b = new Bitmap(c.Width, c.Height);
+        using (Graphics g = Graphics.FromImage(b))
+            c.GetType().GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new PaintEventArgs(g, c.ClientRectangle) });
+        return b;
+    }
+
+    static bool Is(Bitmap b, int x, int y, Color c)
+    {
+        return b.GetPixel(x, y).ToArgb() == c.ToArgb();
+    }
+
+    /// <summary>
+    /// Space pressed and released clicks once and gives the form the button's DialogResult, as a
+    /// mouse click does; a key the button does not use goes on to the form.
+    /// </summary>
+    [Fact]
+    public void Select_button_keys_and_dialog_result()
+    {
+        AppWindow.Ui(() =>
+        {
+            using (Form f = new Form())
+            {
+                SelectButton b = new SelectButton() { DialogResult = DialogResult.OK };
+                f.Controls.Add(b);
+                int clicks = 0;
+                b.Click += (s, e) => clicks++;
+                Message space = Message.Create(IntPtr.Zero, 0x100, (IntPtr)32, IntPtr.Zero), up = space, other = space;
+                up.Msg = 0x101;
+                other.WParam = (IntPtr)Keys.A;
+                Assert.True(b.PreProcessMessage(ref space) && b.PreProcessMessage(ref up));
+                Assert.Equal(1, clicks);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.False(b.PreProcessMessage(ref other));
+                f.DialogResult = DialogResult.None;
+                b.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            return 0;
+        });
+    }
+
+    /// <summary>
+    /// The bar's fill runs from MinValue and the head marker sits at its end only; an empty range
+    /// draws no fill, and a bar without a head image still paints.
+    /// </summary>
+    [Fact]
+    public void Time_bar_fill_and_head()
+    {
+        AppWindow.Ui(() =>
+        {
+            TimeBar bar = new TimeBar() { Size = new Size(100, 10), ValueImage = Solid(100, 10, Color.Blue), HeadImage = Solid(4, 10, Color.Red), MaxValue = 20, MinValue = 10, Value = 15 };
+            Bitmap shot = Paint(bar);
+            Assert.True(Is(shot, 1, 5, Color.Blue) && Is(shot, 47, 5, Color.Red) && !Is(shot, 60, 5, Color.Blue));
+            bar.MaxValue = 10;
+            Assert.True(Is(Paint(bar), 1, 5, Color.Red));
+            bar.HeadImage = null;
+            Assert.Equal(0, Paint(bar).GetPixel(1, 5).A);
+            bar.Dispose();
+            return 0;
+        });
+    }
+
+    /// <summary>The meter fills from MinValue, and an empty range draws nothing.</summary>
+    [Fact]
+    public void Led_meter_fills_from_the_minimum()
+    {
+        AppWindow.Ui(() =>
+        {
+            LedCtr led = new LedCtr() { Size = new Size(14, 86), ValueImage = Solid(8, 80, Color.Green), MaxValue = 20, MinValue = 10, Value = 15 };
+            Bitmap shot = Paint(led);
+            Assert.True(Is(shot, 5, 60, Color.Green) && !Is(shot, 5, 30, Color.Green));
+            led.MaxValue = 10;
+            Assert.False(Is(Paint(led), 5, 60, Color.Green));
+            led.Dispose();
+            return 0;
+        });
     }
 }
