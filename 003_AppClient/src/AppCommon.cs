@@ -111,10 +111,12 @@ namespace AppClient
                         fs.Close();
                         object obj = ObjHelper.DeserializeObject(appdata);
                         CSysMess.SystemSet = obj as SystemSet;
-                        CSysMess.SysLang = CSysMess.SystemSet.SysLang;
+                        if (CSysMess.SystemSet != null)
+                            CSysMess.SysLang = CSysMess.SystemSet.SysLang;
                     }
                 }
-                else
+                // A file that holds no settings is replaced with the defaults, as a missing one is.
+                if (CSysMess.SystemSet == null)
                 {
                     CSysMess.SystemSet = new SystemSet();
                     CSysMess.SystemSet.AutoScanDevice = true;
@@ -160,18 +162,20 @@ namespace AppClient
                     return null;
 
                 string strOutSource = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strFileName + ";Extended Properties='Excel 8.0;HDR=False;IMEX=1'";
-                OleDbConnection connection = new OleDbConnection(strOutSource);
-                connection.Open();
+                using (OleDbConnection connection = new OleDbConnection(strOutSource))
+                {
+                    connection.Open();
 
-                string strExcel = "SELECT * FROM  [Sheet1$]";
-                OleDbDataAdapter adapter = new OleDbDataAdapter(strExcel, connection);
-                DataSet ds = new DataSet();
-                adapter.Fill(ds, "Sheet1");
-                connection.Close();
-                if (ds == null || ds.Tables.Count <= 0)
-                    return null;
+                    string strExcel = "SELECT * FROM  [Sheet1$]";
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(strExcel, connection);
+                    DataSet ds = new DataSet();
+                    adapter.Fill(ds, "Sheet1");
+                    connection.Close();
+                    if (ds == null || ds.Tables.Count <= 0)
+                        return null;
 
-                return ds.Tables[0];
+                    return ds.Tables[0];
+                }
             }
             catch (Exception px)
             {
@@ -548,10 +552,12 @@ namespace AppClient
             try
             {
                 byte[] data = ObjHelper.SerializeObject(obj);
-                FileStream fs = new FileStream(path, FileMode.Create);
-                fs.Write(data, 0, data.Length);
-                fs.Flush();
-                fs.Close();
+                using (FileStream fs = new FileStream(path, FileMode.Create))
+                {
+                    fs.Write(data, 0, data.Length);
+                    fs.Flush();
+                    fs.Close();
+                }
                 FrmMessBox f = new FrmMessBox("保存成功！", "文件保存", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 f.ShowDialog();
                 return true;
@@ -559,7 +565,6 @@ namespace AppClient
             catch (Exception sx)
             {
                 string msg = "保存失败，原因：" + sx.ToString();
-                ShowTips(msg);
                 FrmMessBox f = new FrmMessBox(msg, "文件保存", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 f.ShowDialog();
                 return false;

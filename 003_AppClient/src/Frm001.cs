@@ -372,7 +372,7 @@ namespace AppClient
                 byte[] bytsF = new byte[fs.Length];
                 fs.Read(bytsF, 0, (int)fs.Length);
                 object recC = ObjHelper.DeserializeObject(bytsF);
-                saveVol = (VolParSave)recC;
+                saveVol = recC as VolParSave;
                 fs.Close();
                 fs.Dispose();
             }
@@ -622,7 +622,7 @@ namespace AppClient
                 byte[] bytsF = new byte[fs.Length];
                 fs.Read(bytsF, 0, (int)fs.Length);
                 object recC = ObjHelper.DeserializeObject(bytsF);
-                var saveVol = (VolParSave)recC;
+                var saveVol = recC as VolParSave;
                 fs.Close();
                 fs.Dispose();
                 if (saveVol == null)
@@ -1198,6 +1198,9 @@ namespace AppClient
             btn_SpePlay.Selected = false;
             btn_SpePlay.IsEnabled = false;
             string id = sp.Name.Replace("spc_m_", "");
+            // The rebuild numbers every later clip one lower, so the keys are released here and
+            // the later clips' key rows move down with them; RegKeys registers the new numbers.
+            UnRegKeys();
             DataRow[] drs = _keyDt.Select("id='" + id + "'");
             if (drs.Length > 0)
             {
@@ -1206,11 +1209,14 @@ namespace AppClient
                 HotKey.UnregisterHotKey(this.Handle, int.Parse(id));
                 drs[0].Delete();
                 _keyDt.AcceptChanges();
-                var ds = new DataSet();
-                ds.Tables.Add(_keyDt.Copy());
-                string keyPath = Application.StartupPath + "\\key.xml";
-                ds.WriteXml(keyPath);
             }
+            foreach (DataRow dr in _keyDt.Rows)
+                if (int.Parse(dr["id"].ToString()) > int.Parse(id))
+                    dr["id"] = int.Parse(dr["id"].ToString()) - 1;
+            var ds = new DataSet();
+            ds.Tables.Add(_keyDt.Copy());
+            string keyPath = Application.StartupPath + "\\key.xml";
+            ds.WriteXml(keyPath);
 
             if (File.Exists(path))
                 File.Delete(path);
@@ -1254,7 +1260,7 @@ namespace AppClient
                 byte[] bytsF = new byte[fs.Length];
                 fs.Read(bytsF, 0, (int)fs.Length);
                 object recC = DevOperate.ObjHelper.DeserializeObject(bytsF);
-                var saveVol = (VolParSave)recC;
+                var saveVol = recC as VolParSave;
                 fs.Close();
                 fs.Dispose();
                 if (saveVol == null)

@@ -192,6 +192,8 @@ namespace AppClient
         }
         private void btn_OK_Click_1(object sender, EventArgs e)
         {
+            DataReceive.OnDataRecieved -= OnDataRecieved;
+            UsbDataSend.OnSpeLoadFail -= OnSpeLoadFail;
             Close();
         }
     }

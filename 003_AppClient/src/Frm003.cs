@@ -135,7 +135,7 @@ namespace AppClient
                 byte[] buff = new byte[fs.Length];
                 fs.Read(buff, 0, (int)fs.Length);
                 object eqs = ObjHelper.DeserializeObject(buff);
-                EqParSave saveEqs = (EqParSave)eqs;
+                EqParSave saveEqs = eqs as EqParSave;
                 fs.Close();
                 fs.Dispose();
                 if (saveEqs == null)

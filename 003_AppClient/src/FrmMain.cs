@@ -239,7 +239,7 @@ namespace AppClient
                             _isAddFrame = false;
                         }
                     }
-                    else
+                    else if (!args.Online)
                     {
                         SetState();
                         _isAddFrame = true;

@@ -71,6 +71,9 @@ namespace AppClient
                        btn_Update.Selected = false;
                        FrmMessBox fmss = new FrmMessBox("低电量！", "固件升级", MessageBoxButtons.OK, MessageBoxIcon.Information);
                        fmss.ShowDialog();
+                       btn_Update.Text = "开始升级";
+                       btn_Update.Enabled = true;
+                       btn_Update.FontColor = Color.FromArgb(150, 150, 150);
                    }
                    else
                    {
@@ -95,7 +98,7 @@ namespace AppClient
                            UpdateStep3 step3 = new UpdateStep3();
                            step3.Step = 3;
 
-                           if ((_binData.Length - (i * 240)) > 240)
+                           if ((_binData.Length - (i * 240)) >= 240)
                            {
                                byte[] data240 = new byte[240];
                                Array.Copy(_binData, i * 240, data240, 0, data240.Length);
@@ -119,8 +122,9 @@ namespace AppClient
                        if (_tempList.Count > 0)
                        {
                            pBar.Value = 0;
-                           // The progress maximum is the frame count, and each acknowledgement
-                           // below adds one.
+                           // The progress maximum is the frame count, and each frame sent adds
+                           // one: this first one here, the others when the previous one is
+                           // acknowledged below.
                            pBar.Maximum = _tempList.Count;
                            pBar.Value += 1;
                            UsbDataSend.DevFrameList.Enqueue(_tempList.Dequeue());
@@ -137,15 +141,13 @@ namespace AppClient
                }
                else if (args.RecData[6] == 3)
                {
-                   // This counts every step-3 reply, including a failing one, before the status is
-                   // checked.
-                   pBar.Value += 1;
                    if (args.RecData[7] == 0x88)
                    {
                        // When the queue is empty, every frame has been acknowledged, and only then
                        // is the step-4 completion message sent.
                        if (_tempList.Count > 0)
                        {
+                           pBar.Value += 1;
                            UsbDataSend.DevFrameList.Enqueue(_tempList.Dequeue());
                        }
                        else
@@ -187,6 +189,8 @@ namespace AppClient
                        btn_Update.FontColor = Color.FromArgb(150, 150, 150);
                        FrmMessBox fmss = new FrmMessBox("升级成功！", "固件升级", MessageBoxButtons.OK, MessageBoxIcon.Information);
                        fmss.ShowDialog();
+                       DevOperate.DataReceive.OnUpdate -= OnUpdate;
+                       DevOperate.UsbDataSend.OnUpdateFail -= OnUpdateFail;
                        Close();
                    }
                    else
@@ -243,6 +247,8 @@ namespace AppClient
         {
             // Closing returns Cancel to the caller of ShowDialog.
             DialogResult = DialogResult.Cancel;
+            DevOperate.DataReceive.OnUpdate -= OnUpdate;
+            DevOperate.UsbDataSend.OnUpdateFail -= OnUpdateFail;
             Close();
         }
 
@@ -329,6 +335,13 @@ namespace AppClient
             }
 
             byte[] fileData = GetFileData(txt_Path.Text);
+            if (fileData == null)
+            {
+                btn_Update.Selected = false;
+                FrmMessBox fmss = new FrmMessBox("文件读取失败！", "固件升级", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                fmss.ShowDialog();
+                return;
+            }
             // File header layout: byte 0 is the product id and byte 1 is the chip type. Byte 2 is
             // a flag, and bytes 3 to 5 are the version as major, minor and patch.
             if (fileData[0] != CSysMess.Dm.Info.Pid)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -165,10 +166,19 @@ public class AppClientStartTests
         Assert.True(AppWindow.Ui(() => Offline(m)));
 
         FrmBar bar = null;
+        bool early = false;
+        Control left = AppWindow.Find(m, "pnl_Left");
         DeVolStat before = CSysMess.Dm.VolStat;
-        AppWindow.Ui(() => { m.ControlAdded += (s, e) => bar = bar ?? e.Control as FrmBar; return 0; });
+        AppWindow.Ui(() =>
+        {
+            // The device reports online again (a probe answered) while the load runs.
+            m.ControlAdded += (s, e) => { if (bar == null && (bar = e.Control as FrmBar) != null) m.BeginInvoke(new MethodInvoker(() => DataOpt.SendGet(0x03, 0x11))); };
+            left.EnabledChanged += (s, e) => early |= left.Enabled && m.Controls.Contains(bar);
+            return 0;
+        });
         DevicePlug.Plugged = true;
         Assert.True(AppWindow.WaitFor(() => bar != null && Online(m)));
+        Assert.False(early);   // the pages were enabled only once the load had ended
         // The ten blocks of AppCommon.GetDevPar were read one by one behind the bar.
         Assert.Equal(10, bar.Maximum);
         Assert.Equal(10, bar.BarValue);
@@ -179,6 +189,25 @@ public class AppClientStartTests
 
         DevicePlug.Plugged = false;
         Assert.True(AppWindow.WaitFor(() => Offline(m)));
+    }
+
+    [Fact]
+    public void Settings_file_that_holds_no_settings_is_replaced_with_the_defaults()
+    {
+        string path = Path.Combine(Application.StartupPath, "SystemSet.dat");
+        byte[] kept = File.Exists(path) ? File.ReadAllBytes(path) : null;
+        try
+        {
+            File.WriteAllBytes(path, new byte[] { 1, 2, 3 });
+            typeof(FrmMain).Assembly.GetType("AppClient.AppCommon").GetMethod("InitiSystemSet").Invoke(null, null);
+            Assert.Equal("L001", CSysMess.SystemSet?.SysLang);
+            Assert.IsType<SystemSet>(ObjHelper.DeserializeObject(File.ReadAllBytes(path)));
+        }
+        finally
+        {
+            if (kept != null) File.WriteAllBytes(path, kept);
+            else File.Delete(path);
+        }
     }
 
     [Fact]

@@ -157,6 +157,7 @@ public class SoundPageTests
         Func<string, SpeCtr> tile = n => (SpeCtr)panel.Controls[n];
         using (new Keep("spe.xml"))
         using (new Keep("SpeFiles"))
+        using (new Keep("key.xml"))
         {
             try
             {
@@ -187,6 +188,18 @@ public class SoundPageTests
                 Click(play);
                 Assert.True(AppWindow.WaitFor(() => !play.Selected && !tile("spc_m_1").Selected, 300));
 
+                // A later clip keeps its hot key when an earlier one is deleted.
+                AppWindow.PickFile(() => Click(Get<Control>(p, "spc_add").Controls["btn"]), Mp3(dir, "two", 1));
+                Assert.True(AppWindow.WaitFor(() => panel.Controls.Count == 13 && tile("spc_m_12").BtnText == "two"));
+                Click(tile("spc_m_12").Controls["btn"], MouseButtons.Right);
+                Post(Get<ToolStripMenuItem>(p, "ts_EditKey").PerformClick);
+                Form dlg = Dialog<Frm001a>();
+                Post(() => { Get<TextBox>(dlg, "txt_Key").Text = "w"; Get<Button>(dlg, "btn_OK").PerformClick(); });
+                Assert.True(AppWindow.WaitFor(() => !dlg.Visible));
+                SelectButton keys = Get<SelectButton>(p, "btn_SpeKey");
+                Click(keys);
+                Assert.True(AppWindow.WaitFor(() => keys.Selected && tile("spc_m_12").BtnText == "two W"));
+
                 ToolStripMenuItem del = Get<ToolStripMenuItem>(p, "ts_Del");
                 Click(tile("spc_m_1").Controls["btn"], MouseButtons.Right);
                 Post(del.PerformClick);
@@ -194,7 +207,16 @@ public class SoundPageTests
                 Click(tile("spc_m_11").Controls["btn"], MouseButtons.Right);
                 Post(del.PerformClick);
                 Msg("btn_Yes");
-                Assert.True(AppWindow.WaitFor(() => panel.Controls.Count == 11 && !File.Exists(Beside("SpeFiles\\short.mp3"))));
+                Assert.True(AppWindow.WaitFor(() => panel.Controls.Count == 12 && !File.Exists(Beside("SpeFiles\\short.mp3"))));
+                Assert.True(AppWindow.WaitFor(() => tile("spc_m_11").BtnText == "two W"));
+                Press(p, Keys.W);
+                Assert.True(AppWindow.WaitFor(() => play.Selected && tile("spc_m_11").Selected, 2000));
+                Click(play);
+                Click(keys);
+                Click(tile("spc_m_11").Controls["btn"], MouseButtons.Right);
+                Post(del.PerformClick);
+                Msg("btn_Yes");
+                Assert.True(AppWindow.WaitFor(() => panel.Controls.Count == 11));
             }
             finally { Directory.Delete(dir, true); }
         }

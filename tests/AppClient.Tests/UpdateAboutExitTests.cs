@@ -29,9 +29,9 @@ public class UpdateAboutExitTests
         Assert.True(AppWindow.WaitFor(() => AppWindow.Find(u, "txt_Path").Text == path));
     }
 
-    static string Bin(string dir, string name, byte pid, byte chip, byte flag, byte major, byte minor, byte patch)
+    static string Bin(string dir, string name, byte pid, byte chip, byte flag, byte major, byte minor, byte patch, int size = 1000)
     {
-        byte[] data = new byte[6 + 1000];
+        byte[] data = new byte[6 + size];
         new Random(1).NextBytes(data);
         new byte[] { pid, chip, flag, major, minor, patch }.CopyTo(data, 0);
         string path = Path.Combine(dir, name);
@@ -63,10 +63,36 @@ public class UpdateAboutExitTests
             Assert.Equal("固件版本号需比机器固件版本大！", AppWindow.Message(start.PerformClick));
             string good = Bin(dir, "new.bin", 1, 2, 2, 1, 1, 1);
             Choose(u, good);
+            // A device with a low battery refuses step 1 (the step-1 frame is held back and its answer
+            // given through DataReceive): the start button is armed again for a retry.
+            UsbDataSend.SetWait(true);
+            try
+            {
+                Thread.Sleep(100);
+                AppWindow.Ui(() => { start.PerformClick(); return 0; });
+                Assert.Equal("低电量！", AppWindow.Message(() => DataReceive.MReceiveData(null, new byte[] { 0x5A, 0x5A, DataOpt.Protocol, 0x08, DataOpt.KindSet, 2, 1, 0x11, 0 })));
+                Assert.True(AppWindow.Ui(() => start.Enabled && start.Text == "开始升级"));
+            }
+            finally
+            {
+                AppWindow.Ui(() => { UsbDataSend.DevFrameList.Clear(); return 0; });
+                UsbDataSend.SetWait(false);
+            }
             // 1000 bytes after the header: 5 data frames; the device acks step 4 only when it got them all.
             FrmMessBox box = AppWindow.Opens<FrmMessBox>(start.PerformClick);
             MyProgressBar bar = (MyProgressBar)AppWindow.Find(u, "pBar");
             Assert.Equal(new object[] { "升级成功！", 5, 5 }, AppWindow.Ui(() => new object[] { AppWindow.Find(box, "lbl_Text").Text, bar.Maximum, bar.Value }));
+            AppWindow.Ui(() => { box.Close(); return 0; });
+            Assert.True(AppWindow.WaitFor(() => !u.Visible && !CSysMess.IsUpdate));
+
+            // 960 bytes: exactly 4 full frames.
+            u = AppWindow.Opens<FrmUpdate>(item.PerformClick);
+            start = (SelectButton)AppWindow.Find(u, "btn_Update");
+            AppWindow.Ui(() => { ((SelectButton)AppWindow.Find(u, "btn_2")).PerformClick(); return 0; });
+            Choose(u, Bin(dir, "full.bin", 1, 2, 2, 1, 1, 1, 960));
+            box = AppWindow.Opens<FrmMessBox>(start.PerformClick);
+            bar = (MyProgressBar)AppWindow.Find(u, "pBar");
+            Assert.Equal(new object[] { "升级成功！", 4, 4 }, AppWindow.Ui(() => new object[] { AppWindow.Find(box, "lbl_Text").Text, bar.Maximum, bar.Value }));
             AppWindow.Ui(() => { box.Close(); return 0; });
             Assert.True(AppWindow.WaitFor(() => !u.Visible && !CSysMess.IsUpdate));
 
