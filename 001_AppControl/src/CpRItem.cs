@@ -20,9 +20,8 @@ namespace AppControl
 
         public CpRItem()
         {
-            // New items are visible and get a semi-transparent purple fill, alpha 50 of 255. This
-            // does not match the "Red" default declared on BackColor, so the designer always
-            // treats the colour as changed and serialises it.
+            // New items are visible and get a semi-transparent purple fill, alpha 50 of 255, the
+            // default declared on BackColor.
             this.Visible = true;
             this.BackColor = Color.FromArgb(50, 192, 0, 192);
         }
@@ -64,10 +63,9 @@ namespace AppControl
         }
 
         /// <summary>
-        /// This DefaultValue is designer metadata only. The field starts as null, not "CpRItem", so
-        /// the designer serialises the Text even when it is left empty.
+        /// This DefaultValue is designer metadata only; it matches the field, which starts as null.
         /// </summary>
-        [DefaultValue("CpRItem")]
+        [DefaultValue(null)]
         public string Text
         {
             get
@@ -133,7 +131,7 @@ namespace AppControl
         }
 
 
-        [DefaultValue(typeof(Color), "Red")]
+        [DefaultValue(typeof(Color), "50, 192, 0, 192")]
         public Color BackColor
         {
             get

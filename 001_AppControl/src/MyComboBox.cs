@@ -331,7 +331,7 @@ namespace AppControl
             {
                 // The first item whose Text matches exactly is selected. With no match, DropDown
                 // and Simple keep the typed text while DropDownList clears it. In both cases the
-                // index becomes -1 but the previous SelectedValue is left in place.
+                // index becomes -1 and SelectedValue null.
                 bool isstate = false;
                 for (int i = 0; i < this.Items.Count; i++)
                 {
@@ -358,6 +358,7 @@ namespace AppControl
                         this.txt.Text = "";
                         _selectedIndex = -1;
                     }
+                    _selectedValue = null;
                 }
             }
         }
@@ -575,9 +576,11 @@ namespace AppControl
                 // even with no items.
                 if (this.Items.Count == 0)
                     return;
-                // A new menu is built on every click and never disposed here. Its height starts
-                // from the ContextMenuStrip default and grows by ItemHeight for each item.
+                // A new menu is built on every click and disposed once the clicks it raised are
+                // handled. Its height starts from the ContextMenuStrip default and grows by
+                // ItemHeight for each item.
                 ContextMenuStrip p = new ContextMenuStrip();
+                p.Closed += (s, a) => this.BeginInvoke(new MethodInvoker(p.Dispose));
                 p.ShowImageMargin = false;
                 p.ShowCheckMargin = this._itemCheckBox;
                 p.AutoSize = false;
@@ -645,8 +648,8 @@ namespace AppControl
                         {
                             this.SelectedIndexChanged(this, e);
                         }
-                        return;
                     }
+                    return;
                 }
             }
         }
@@ -722,13 +725,13 @@ namespace AppControl
                         ControlPaint.DrawComboButton(p, this.RectBtn, ButtonState.Flat);
                         break;
                     case ControlState.Normal:
-                        ControlPaint.DrawComboButton(p, this.RectBtn, ButtonState.All);
+                        ControlPaint.DrawComboButton(p, this.RectBtn, ButtonState.Normal);
                         break;
                     case ControlState.Pressed:
                         ControlPaint.DrawComboButton(p, this.RectBtn, ButtonState.Checked);
                         break;
                     default:
-                        ControlPaint.DrawComboButton(p, this.RectBtn, ButtonState.All);
+                        ControlPaint.DrawComboButton(p, this.RectBtn, ButtonState.Normal);
                         break;
                 }
             }
@@ -740,12 +743,11 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Calling base.OnSizeChanged raises this control's SizeChanged event on every text edit
-        /// without running this class's SetSize override.
+        /// Raises this control's TextChanged event on every text edit in the inner text box.
         /// </summary>
         void txt_TextChanged(object sender, EventArgs e)
         {
-            base.OnSizeChanged(e);
+            base.OnTextChanged(e);
         }
 
         void txt_MouseWheel(object sender, MouseEventArgs e)

@@ -28,7 +28,7 @@ namespace AppControl
         /// <summary>
         /// 最大值
         /// </summary>
-        [System.ComponentModel.DefaultValue(0), System.ComponentModel.Category("附加属性"), System.ComponentModel.Description("最高值")]
+        [System.ComponentModel.DefaultValue(0f), System.ComponentModel.Category("附加属性"), System.ComponentModel.Description("最高值")]
         public float MaxValue
         {
             get
@@ -45,7 +45,7 @@ namespace AppControl
         /// <summary>
         /// 最小值
         /// </summary>
-        [System.ComponentModel.Category("附加属性"), System.ComponentModel.DefaultValue(-80), System.ComponentModel.Description("最小值")]
+        [System.ComponentModel.Category("附加属性"), System.ComponentModel.DefaultValue(-80f), System.ComponentModel.Description("最小值")]
         public float MinValue
         {
             get
@@ -62,7 +62,7 @@ namespace AppControl
         /// <summary>
         /// 当前值
         /// </summary>
-        [System.ComponentModel.Description("当前值"), System.ComponentModel.Category("附加属性"), System.ComponentModel.DefaultValue(-10)]
+        [System.ComponentModel.Description("当前值"), System.ComponentModel.Category("附加属性"), System.ComponentModel.DefaultValue(-30f)]
         public float Value
         {
             get
@@ -80,7 +80,7 @@ namespace AppControl
         /// <summary>
         /// 条数
         /// </summary>
-        [System.ComponentModel.DefaultValue(10), System.ComponentModel.Description("指示控件显示多少个格子"), System.ComponentModel.Category("附加属性")]
+        [System.ComponentModel.DefaultValue(12), System.ComponentModel.Description("指示控件显示多少个格子"), System.ComponentModel.Category("附加属性")]
         public int StepCount
         {
             get
@@ -98,9 +98,8 @@ namespace AppControl
         {
             base.OnPaint(pe);
             Graphics g = pe.Graphics;
-            // The span adds absolute values, so it equals Max - Min only while Min <= 0 <= Max;
-            // with the defaults 0 and -80 it is 80.
-            float range = Math.Abs(_maxValue) + Math.Abs(_minValue); //设置的值域
+            // With the defaults 0 and -80 the span is 80.
+            float range = _maxValue - _minValue; //设置的值域
             float viewHeight = Height; //控件高度
 
             // StepCount of zero makes r infinite and leaves the loop below without dividers;
@@ -149,12 +148,13 @@ namespace AppControl
 
             }
             //画分割线
+            Pen linePen = new Pen(Color.Black, 1.5f);
             for (int i = 1; i < _stepCount; i++)
             {
-                // Dividers are drawn last so they sit on top of every fill; a new Pen is created
-                // for each line.
-                g.DrawLine(new Pen(Color.Black, 1.5f), 0, i * r, Width, i * r);
+                // Dividers are drawn last so they sit on top of every fill.
+                g.DrawLine(linePen, 0, i * r, Width, i * r);
             }
+            linePen.Dispose();
         }
     }
 }

@@ -203,7 +203,7 @@ namespace AppControl
 
         bool _drawimage = false;
 
-        [Description("否以图片显示UI"), DefaultValue(200), Category("附加属性")]
+        [Description("否以图片显示UI"), DefaultValue(false), Category("附加属性")]
         public bool DrawImage
         {
             get
@@ -338,23 +338,30 @@ namespace AppControl
             // size, ignoring the control size, colours and Ellipse.
             if (_drawimage)
             {
-                // New bitmaps are loaded and cloned from resources on every paint.
-                Bitmap normalBitmap = new Bitmap(AppControl.Properties.Resources.circle_normal);
+                // New bitmaps are loaded and cloned from resources on every paint and disposed
+                // once drawn.
+                Bitmap normalResource = AppControl.Properties.Resources.circle_normal;
+                Bitmap normalBitmap = new Bitmap(normalResource);
                 _normal = normalBitmap.Clone(new Rectangle(0, 0, normalBitmap.Width, normalBitmap.Height), PixelFormat.Format32bppArgb);
                 g.DrawImage(_normal, 0, 0, normalBitmap.Width, normalBitmap.Height);
                 if (focus)
                 {
-                    Bitmap hoverBitmap = new Bitmap(AppControl.Properties.Resources.circle_move);
-                    _hover = hoverBitmap.Clone(new Rectangle(0, 0, hoverBitmap.Width, hoverBitmap.Height), PixelFormat.Format32bppArgb);
-                    g.DrawImage(_hover, 0, 0, hoverBitmap.Width, hoverBitmap.Height);
+                    using (Bitmap hoverResource = AppControl.Properties.Resources.circle_move)
+                    using (Bitmap hoverBitmap = new Bitmap(hoverResource))
+                    using (_hover = hoverBitmap.Clone(new Rectangle(0, 0, hoverBitmap.Width, hoverBitmap.Height), PixelFormat.Format32bppArgb))
+                        g.DrawImage(_hover, 0, 0, hoverBitmap.Width, hoverBitmap.Height);
                 }
                 if (pressed)
                 {
-                    Bitmap pressedBitmap = new Bitmap(AppControl.Properties.Resources.circle_down);
-                    _pressed = pressedBitmap.Clone(new Rectangle(0, 0, pressedBitmap.Width, pressedBitmap.Height), PixelFormat.Format32bppArgb);
-                    g.DrawImage(_pressed, 0, 0, pressedBitmap.Width, pressedBitmap.Height);
+                    using (Bitmap pressedResource = AppControl.Properties.Resources.circle_down)
+                    using (Bitmap pressedBitmap = new Bitmap(pressedResource))
+                    using (_pressed = pressedBitmap.Clone(new Rectangle(0, 0, pressedBitmap.Width, pressedBitmap.Height), PixelFormat.Format32bppArgb))
+                        g.DrawImage(_pressed, 0, 0, pressedBitmap.Width, pressedBitmap.Height);
                 }
                 Rectangle imageRect = new Rectangle(0, 0, normalBitmap.Width, normalBitmap.Height);
+                _normal.Dispose();
+                normalBitmap.Dispose();
+                normalResource.Dispose();
                 Color textcolor = this.Enabled ? this.ForeColor : SystemColors.GrayText;
                 // Text is laid out in the normal skin's bounds, not the control's client area.
                 TextRenderer.DrawText(g, this.Text, this.Font, imageRect, textcolor, GetTextFormatFlags(this.TextAlign, this.RightToLeft == RightToLeft.Yes));

@@ -427,7 +427,7 @@ namespace AppControl
         /// <summary>
         /// 获取或设置大刻度宽/高度
         /// </summary>
-        [Category("附加属性"), Description("大刻度宽/高度"), DefaultValue(6)]
+        [Category("附加属性"), Description("大刻度宽/高度"), DefaultValue(4)]
         public int SmallTickWidth
         {
             get { return _smallTickWidth; }
@@ -446,7 +446,7 @@ namespace AppControl
         /// <summary>
         /// 获取或设置缩进高度
         /// </summary>
-        [Category("附加属性"), Description("缩进高度"), DefaultValue(2)]
+        [Category("附加属性"), Description("缩进高度"), DefaultValue(6)]
         public int IndentHeight
         {
             get { return _indentHeight; }
@@ -1051,7 +1051,7 @@ namespace AppControl
                     // Screen Y grows downwards while the value grows upwards, so the delta is
                     // reversed and moving up gives a positive change.
                     float fmove = Pstart.Y - e.Y;
-                    vscrMove = (int)(fmove * (_maximum - _minimum) / (Height - 2 * _indentHeight - _trackerSize.Height));
+                    vscrMove = (int)(fmove * (_maximum - _minimum) / (Height - 2 * _indentHeight - _trackerSize.Width));
                 }
             }
 
@@ -1082,7 +1082,6 @@ namespace AppControl
                 // measures from the same anchor.
                 Pstart = e.Location;//每次都是从上次移动的结果的地方开始，目的是为了取得坐标方向的移动量。
                 OnScroll();
-                OnValueChanged(_value);
             }
 
             base.OnMouseMove(e);
@@ -1205,7 +1204,6 @@ namespace AppControl
                     {
                         Value = _defaultValue;
                         OnScroll();
-                        OnValueChanged(_value);
                     }
                 }
             }
@@ -1313,6 +1311,7 @@ namespace AppControl
                 {
                     rect = new RectangleF(drawRect.Left, wh, drawRect.Width, textHeight);
                     rect.Inflate(-_trackerSize.Width / 2, 0);
+                    DrawTickTextLine(e.Graphics, rect, _tickFrequency, _minimum, _maximum, ForeColor, Font, _orientation);
                     //多加过一次标签的高度
                     wh += textHeight;
                 }
@@ -1322,6 +1321,7 @@ namespace AppControl
                 {
                     rect = new RectangleF(drawRect.Left, (Height - _trackerSize.Height) / 2 - 3, drawRect.Width, _trackerSize.Height / 2 - _trackLineHeight / 2);
                     rect.Inflate(-_trackerSize.Width / 2, 0);
+                    DrawTickLine(e.Graphics, rect, _tickFrequency, _smallTickFrequency, rect.Left, rect.Top, _minimum, _maximum, _tickColor, _orientation);
                     wh += _smallTickWidth + 1;
                 }
 
@@ -1352,6 +1352,7 @@ namespace AppControl
                     wh += 1;
                     rect = new RectangleF(drawRect.Left, Height / 2 + _trackLineHeight / 2 + 3, drawRect.Width, 4);
                     rect.Inflate(-_trackerSize.Width / 2, 0);
+                    DrawTickLine(e.Graphics, rect, _tickFrequency, _smallTickFrequency, rect.Left, rect.Top, _minimum, _maximum, _tickColor, _orientation);
                     wh += _smallTickWidth;
                 }
 
@@ -1359,6 +1360,7 @@ namespace AppControl
                 {
                     rect = new RectangleF(drawRect.Left, wh, drawRect.Width, textHeight);
                     rect.Inflate(-_trackerSize.Width / 2, 0);
+                    DrawTickTextLine(e.Graphics, rect, _tickFrequency, _minimum, _maximum, ForeColor, Font, _orientation);
                     wh += textHeight;
                 }
             }
@@ -1377,6 +1379,7 @@ namespace AppControl
                     g.DrawImage(_slotImage, rec, rec2, GraphicsUnit.Pixel);
                     g.Dispose();
                     e.Graphics.DrawImage(b, 0, (Height - _slotImage.Height) / 2);
+                    b.Dispose();
                 }
 
                 wh = _indentWidth;
@@ -1385,12 +1388,14 @@ namespace AppControl
                 {
                     rect = new RectangleF(wh, drawRect.Top, textHeight, drawRect.Height);
                     rect.Inflate(0, -_trackerSize.Width / 2);
+                    DrawTickTextLine(e.Graphics, rect, _tickFrequency, _minimum, _maximum, ForeColor, Font, _orientation);
                     wh += textHeight;
                 }
                 if ((_tickStyle == TickStyle.TopLeft) || (_tickStyle == TickStyle.Both))
                 {
                     rect = new RectangleF(Width / 2 - _trackerSize.Height / 2, drawRect.Top, _trackerSize.Height / 2 - 2, drawRect.Height);
                     rect.Inflate(0, -_trackerSize.Width / 2);
+                    DrawTickLine(e.Graphics, rect, _tickFrequency, _smallTickFrequency, rect.Left, rect.Top, _minimum, _maximum, _tickColor, _orientation);
                     wh += _smallTickWidth + 1;
                 }
                 // In the vertical layout the position is measured up from the bottom, so the
@@ -1417,6 +1422,7 @@ namespace AppControl
                     wh += 1;
                     rect = new RectangleF((Width / 2) + _trackLineHeight, drawRect.Top, 2, drawRect.Height);
                     rect.Inflate(0, -_trackerSize.Width / 2);
+                    DrawTickLine(e.Graphics, rect, _tickFrequency, _smallTickFrequency, rect.Left, rect.Top, _minimum, _maximum, _tickColor, _orientation);
                     wh += _smallTickWidth;
                 }
 
@@ -1424,11 +1430,13 @@ namespace AppControl
                 {
                     rect = new RectangleF(wh, drawRect.Top, textHeight, drawRect.Height);
                     rect.Inflate(0, -_trackerSize.Width / 2);
+                    DrawTickTextLine(e.Graphics, rect, _tickFrequency, _minimum, _maximum, ForeColor, Font, _orientation);
                     wh += textHeight;
                 }
             }
 
-            // With equal bounds no knob is drawn at all, though the track still is.
+            DrawBorder(e.Graphics);
+            // With equal bounds no knob is drawn at all, though the track and border still are.
             if (_maximum == _minimum) return;
             DrawTracker(e.Graphics, _trackerRect);
 
@@ -1455,6 +1463,7 @@ namespace AppControl
             // reads _slotImage, so ValueImage relies on SlotImage being set as well.
             g.DrawImage(b, (Width - _valueImage.Width) / 2, Height - (int)drawRect.Height - (Height - _slotImage.Height) / 2 - 2);
             newGraph.Dispose();
+            b.Dispose();
             pic.Dispose();
             GC.Collect();
         }
@@ -1581,11 +1590,11 @@ namespace AppControl
         {
             if (_trackerImage)
             {
-                // With TrackerImage on, NormalImage must always be set, ActivityImage too while
-                // the control is focused, and EnableImage while it is disabled. Otherwise building
-                // the bitmap fails. The chosen image is copied into a bitmap that is disposed
-                // after drawing.
-                Bitmap myBitmap = new Bitmap(_normalImage);
+                // With TrackerImage on, NormalImage must be set while the control is enabled and
+                // unfocused, ActivityImage while it is focused, and EnableImage while it is
+                // disabled. Otherwise building the bitmap fails. The chosen image is copied into a
+                // bitmap that is disposed after drawing.
+                Bitmap myBitmap;
 
                 if (Enabled)
                 {
@@ -1675,6 +1684,8 @@ namespace AppControl
                 tickvalue = Convert.ToString(_maximum / _tickMultiple, 10);
                 g.DrawString(tickvalue, font, sb, drawRect.Left + drawRect.Width / 2f, drawRect.Top, stringformat);
             }
+            sb.Dispose();
+            stringformat.Dispose();
         }
 
         /// <summary>
@@ -1741,6 +1752,7 @@ namespace AppControl
                 }
                 g.DrawLine(pentick, drawRect.Left, drawRect.Top, drawRect.Right, drawRect.Top);
             }
+            pentick.Dispose();
         }
 
         /// <summary>

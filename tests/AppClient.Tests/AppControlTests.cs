@@ -63,6 +63,28 @@ public class AppControlTests
     }
 
     [Fact]
+    public void ComboBoxRaisesTextChangedForItsTextBox()
+    {
+        var combo = new MyComboBox();
+        int changed = 0;
+        combo.TextChanged += (s, e) => changed++;
+        combo.Controls[0].Text = "typed"; // as typed into the inner text box
+        Assert.Equal(1, changed);
+        Assert.Equal("typed", combo.Text);
+    }
+
+    [Fact]
+    public void InputLevelFillsTheBarAtMaxValue()
+    {
+        var level = new MyInputLevel { MinValue = -80, MaxValue = -10, Value = -10 };
+        using (Bitmap bmp = new Bitmap(level.Width, level.Height))
+        {
+            level.DrawToBitmap(bmp, new Rectangle(0, 0, level.Width, level.Height));
+            Assert.Equal(Color.Yellow.ToArgb(), bmp.GetPixel(10, 10).ToArgb()); // top step lit
+        }
+    }
+
+    [Fact]
     public void TrackBarKeepsItsValueInRange()
     {
         var bar = new MyNewTrackBar { Minimum = 0, Maximum = 10, Size = new Size(120, 30) };
@@ -74,6 +96,49 @@ public class AppControlTests
         bar.Value = -3;
         Assert.Equal(0, bar.Value);
         Paint(bar);
+    }
+
+    // Presses the knob where the last paint put it and drags it by (dx, dy).
+    static void Drag(MyNewTrackBar bar, int dx, int dy)
+    {
+        Paint(bar);
+        RectangleF knob = bar._trackerRect;
+        int x = (int)(knob.X + knob.Width / 2), y = (int)(knob.Y + knob.Height / 2);
+        Raise(bar, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        Raise(bar, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x + dx, y + dy, 0));
+        Raise(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x + dx, y + dy, 0));
+    }
+
+    [Fact]
+    public void TrackBarDragFollowsThePointerAndReportsEachChangeOnce()
+    {
+        var bar = new MyNewTrackBar { Minimum = 0, Maximum = 10, Size = new Size(200, 30) };
+        int changes = 0;
+        bar.ValueChanged += (s, v) => changes++;
+        Drag(bar, 20, 0); // 172 px of travel for 0..10: one step
+        Assert.Equal(1, bar.Value);
+        Assert.Equal(1, changes);
+
+        // Vertical, with a knob 20 long and 15 thick as on the sound page: 200 - 2 * 6 - 20 px of travel.
+        var vbar = new MyNewTrackBar { Orientation = Orientation.Vertical, TrackerSize = new Size(20, 15), Size = new Size(27, 200) };
+        Drag(vbar, 0, -168);
+        Assert.Equal(10, vbar.Value);
+    }
+
+    [Fact]
+    public void TrackBarDrawsItsTicksAndBorder()
+    {
+        var bar = new MyNewTrackBar { Size = new Size(120, 30), TickStyle = TickStyle.Both, TickColor = Color.Blue, BorderStyle = MACBorderStyle.Solid, BorderColor = Color.Red };
+        using (Bitmap bmp = new Bitmap(bar.Width, bar.Height))
+        {
+            bar.DrawToBitmap(bmp, new Rectangle(0, 0, bar.Width, bar.Height));
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(0, bar.Height / 2).ToArgb());
+            bool tick = false;
+            for (int x = 0; x < bmp.Width; x++)
+                for (int y = 0; y < bmp.Height; y++)
+                    tick |= bmp.GetPixel(x, y).ToArgb() == Color.Blue.ToArgb();
+            Assert.True(tick);
+        }
     }
 
     [Fact]
