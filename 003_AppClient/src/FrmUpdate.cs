@@ -189,8 +189,6 @@ namespace AppClient
                        btn_Update.FontColor = Color.FromArgb(150, 150, 150);
                        FrmMessBox fmss = new FrmMessBox("升级成功！", "固件升级", MessageBoxButtons.OK, MessageBoxIcon.Information);
                        fmss.ShowDialog();
-                       DevOperate.DataReceive.OnUpdate -= OnUpdate;
-                       DevOperate.UsbDataSend.OnUpdateFail -= OnUpdateFail;
                        Close();
                    }
                    else
@@ -247,9 +245,15 @@ namespace AppClient
         {
             // Closing returns Cancel to the caller of ShowDialog.
             DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // The static device events keep no closed dialog alive.
             DevOperate.DataReceive.OnUpdate -= OnUpdate;
             DevOperate.UsbDataSend.OnUpdateFail -= OnUpdateFail;
-            Close();
+            base.OnFormClosed(e);
         }
 
         private void btn_BinPath_Click(object sender, EventArgs e)
