@@ -22,23 +22,23 @@ namespace AppClient
         public static Queue<byte[]> GetDevPar()
         {
             Queue<byte[]> bytes = new Queue<byte[]>();
-            byte[] b = DataOpt.BuildGet((byte)devpartype.Dp_DevOpHis, (byte)Displaytype.DislayParam);//读出全部的历史信息
+            byte[] b = DataOpt.BuildGet((byte)devpartype.Dp_DevInfo, (byte)Displaytype.DislayParam);//读出全部的历史信息
             bytes.Enqueue(b);
-            b = DataOpt.BuildGet((byte)devpartype.Dp_CurDevType, (byte)Displaytype.DislayParam);
+            b = DataOpt.BuildGet((byte)devpartype.Dp_DevBatStat, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
-            b = DataOpt.BuildGet((byte)devpartype.Dp_CurCslFlag, (byte)Displaytype.DislayParam);
+            b = DataOpt.BuildGet((byte)devpartype.Dp_DevBleStat, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
-            b = DataOpt.BuildGet((byte)devpartype.Dp_SelLangType, (byte)Displaytype.DislayParam);
+            b = DataOpt.BuildGet((byte)devpartype.Dp_DevLedMode, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
-            b = DataOpt.BuildGet((byte)devpartype.Dp_ValFilterFunFlag, (byte)Displaytype.DislayParam);
+            b = DataOpt.BuildGet((byte)devpartype.Dp_DevLedStat, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
-            b = DataOpt.BuildGet((byte)devpartype.Dp_CslDtBackIp, (byte)Displaytype.DislayParam);
+            b = DataOpt.BuildGet((byte)devpartype.Dp_DevVolMode, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
-            b = DataOpt.BuildGet((byte)devpartype.Dp_CslDtBaudRate, (byte)Displaytype.DislayParam);
+            b = DataOpt.BuildGet((byte)devpartype.Dp_DevVolStat, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
-            b = DataOpt.BuildGet((byte)devpartype.Dp_CslDtFunFlag, (byte)Displaytype.DislayParam);
+            b = DataOpt.BuildGet((byte)devpartype.Dp_DevRevPar, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
-            b = DataOpt.BuildGet((byte)devpartype.Dp_CurModIndex, (byte)Displaytype.DislayParam);
+            b = DataOpt.BuildGet((byte)devpartype.Dp_DevVolPar, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
             b = DataOpt.BuildGet((byte)48, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);

@@ -11,7 +11,7 @@ namespace DevOperate
     /// Blocks (read answer, write payload and report alike; Gains = 10 bytes, steps 0..48):
     ///   0x20 DevInfo     Pid, DevVer, MchipVer, DeChipVer, SoudChipVer (each version 3 bytes: x, y, z)
     ///   0x21 DevBatStat, 0x23 DevBleStat, 0x24 DevLedMode, 0x25 DevLedStat: one state byte, not kept
-    ///   0x22 DeVolStat   MicVol, AccVol, Musical, MicAdd, AccAdd, MicMute, AccMute, Noise, NoiseLevel
+    ///   0x22 DevVolStat   MicVol, AccVol, Musical, MicAdd, AccAdd, MicMute, AccMute, Noise, NoiseLevel
     ///   0x30 DevEqPar    EqMode, Gains
     ///   0x31 DevVolMode  Mode
     ///   0x33 DevRevPar   RevVol, Delay
@@ -81,7 +81,7 @@ namespace DevOperate
             switch (par)
             {
                 case DevVolMode m: return new[] { m.Mode };
-                case DeVolStat s: return new[] { s.MicVol, s.AccVol, s.Musical, s.MicAdd, s.AccAdd, s.MicMute, s.AccMute, s.Noise, s.NoiseLevel };
+                case DevVolStat s: return new[] { s.MicVol, s.AccVol, s.Musical, s.MicAdd, s.AccAdd, s.MicMute, s.AccMute, s.Noise, s.NoiseLevel };
                 case DevRevPar r: return new[] { r.RevVol, r.Delay };
                 case DevEqPar e: return Join(new[] { e.EqMode }, Bytes(e.EqGains.Gains));
                 case DevVolPar v:

@@ -68,7 +68,7 @@ namespace DevOperate
                     dm.Info = new DevInfo() { Pid = p[0], DevVer = Ver(p, 1), MchipVer = Ver(p, 4), DeChipVer = Ver(p, 7), SoudChipVer = Ver(p, 10) };
                     break;
                 case 0x22 when p.Length >= 9:
-                    dm.VolStat = new DeVolStat() { MicVol = p[0], AccVol = p[1], Musical = p[2], MicAdd = p[3], AccAdd = p[4], MicMute = p[5], AccMute = p[6], Noise = p[7], NoiseLevel = p[8] };
+                    dm.VolStat = new DevVolStat() { MicVol = p[0], AccVol = p[1], Musical = p[2], MicAdd = p[3], AccAdd = p[4], MicMute = p[5], AccMute = p[6], Noise = p[7], NoiseLevel = p[8] };
                     break;
                 case 0x26 when p.Length >= 3:
                     dm.Level = new DevLevel() { Acc = p[0], Mic = p[1], Musical = p[2] };

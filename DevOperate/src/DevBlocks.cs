@@ -60,7 +60,7 @@ namespace DevOperate
 
     /// <summary>Volumes (0..20), mutes, noise gate and its level (0..18).</summary>
     [Serializable]
-    public class DeVolStat
+    public class DevVolStat
     {
         public byte MicVol { get; set; }
         public byte AccVol { get; set; }

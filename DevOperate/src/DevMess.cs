@@ -19,7 +19,7 @@ namespace DevOperate
         DevLedMode ledMode;
         DevLedStat ledStat;
         DevLevel level;
-        DeVolStat volStat;
+        DevVolStat volStat;
         DevVolPar volPar;
         DevVolMode volMode;
 
@@ -34,7 +34,7 @@ namespace DevOperate
             this.LedStat = new DevLedStat();
             this.Level = new DevLevel();
             this.RevPar = new DevRevPar();
-            this.VolStat = new DeVolStat();
+            this.VolStat = new DevVolStat();
             this.VolPar = new DevVolPar();
             this.VolMode = new DevVolMode();
             //初始化数据值
@@ -122,7 +122,7 @@ namespace DevOperate
 
         
 
-        public DeVolStat VolStat
+        public DevVolStat VolStat
         {
             get { return volStat; }
             set { volStat = value; }

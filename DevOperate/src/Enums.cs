@@ -8,15 +8,15 @@ namespace DevOperate
     /// </summary>
     public enum devpartype : byte
     {
-        Dp_DevOpHis = 0x20,         // DevInfo
-        Dp_CurDevType = 0x21,       // DevBatStat
-        Dp_CurCslFlag = 0x23,       // DevBleStat
-        Dp_SelLangType = 0x24,      // DevLedMode
-        Dp_ValFilterFunFlag = 0x25, // DevLedStat
-        Dp_CslDtBackIp = 0x31,      // DevVolMode
-        Dp_CslDtBaudRate = 0x22,    // DeVolStat
-        Dp_CslDtFunFlag = 0x33,     // DevRevPar
-        Dp_CurModIndex = 0x36,      // DevVolPar
+        Dp_DevInfo = 0x20,
+        Dp_DevBatStat = 0x21,
+        Dp_DevBleStat = 0x23,
+        Dp_DevLedMode = 0x24,
+        Dp_DevLedStat = 0x25,
+        Dp_DevVolMode = 0x31,
+        Dp_DevVolStat = 0x22,
+        Dp_DevRevPar = 0x33,
+        Dp_DevVolPar = 0x36,
     }
 
     /// <summary>Sub byte of a block read.</summary>

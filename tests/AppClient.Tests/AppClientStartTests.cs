@@ -168,7 +168,7 @@ public class AppClientStartTests
         FrmBar bar = null;
         bool early = false;
         Control left = AppWindow.Find(m, "pnl_Left");
-        DeVolStat before = CSysMess.Dm.VolStat;
+        DevVolStat before = CSysMess.Dm.VolStat;
         AppWindow.Ui(() =>
         {
             // The device reports online again (a probe answered) while the load runs.

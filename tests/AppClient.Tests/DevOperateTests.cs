@@ -66,7 +66,7 @@ public class DevOperateTests
             Assert.Equal(new byte[] { 1, 0x88 }, upd.RecData.Skip(6).Take(2));
             ev.Reset();
             CSysMess.Dm.Level = new DevLevel();
-            DataOpt.SendSet((byte)SetFunId.音量独立设置, new DeVolStat() { MicVol = 20, MicMute = 1, AccVol = 20 });
+            DataOpt.SendSet((byte)SetFunId.音量独立设置, new DevVolStat() { MicVol = 20, MicMute = 1, AccVol = 20 });
             DataOpt.SendGet((byte)GetFunId.音量电平检测, (byte)GetSub.电平检测_电平值);
             Assert.True(ev.Wait(3000));
             Assert.Equal(0, CSysMess.Dm.Level.Mic);
@@ -87,7 +87,7 @@ public class DevOperateTests
         Assert.Equal(1, CSysMess.Dm.VolPar.AccIn);
         DevEqPar eq = new DevEqPar() { EqMode = 3 };
         for (int i = 0; i < 10; i++) eq.EqGains.Gains[i] = 30 + i;
-        DataOpt.SendSet((byte)SetFunId.音量独立设置, new DeVolStat() { MicVol = 5, AccVol = 6, Musical = 7, Noise = 1, NoiseLevel = 8 });
+        DataOpt.SendSet((byte)SetFunId.音量独立设置, new DevVolStat() { MicVol = 5, AccVol = 6, Musical = 7, Noise = 1, NoiseLevel = 8 });
         DataOpt.SendSet(0x33, new DevRevPar() { RevVol = 11, Delay = 12 });
         DataOpt.SendSet((byte)ClientSetCode.SET_EQPAR, eq);
 
@@ -115,7 +115,7 @@ public class DevOperateTests
     {
         Connect();
         DataOpt.SendSet(0x31, new DevVolMode() { Mode = 4 });
-        DataOpt.SendSet((byte)SetFunId.音量独立设置, new DeVolStat() { MicVol = 19, AccVol = 19 });
+        DataOpt.SendSet((byte)SetFunId.音量独立设置, new DevVolStat() { MicVol = 19, AccVol = 19 });
         Reply((byte)GetFunId.功能恢复默认, () => DataOpt.SendGet((byte)GetFunId.功能恢复默认, (byte)Sub_Function.恢复默认_音效));
         Assert.Equal(4, CSysMess.Dm.VolPar.SoundMd);
         Assert.NotEqual(19, CSysMess.Dm.VolPar.MicVol);
