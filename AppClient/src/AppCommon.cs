@@ -40,7 +40,7 @@ namespace AppClient
             bytes.Enqueue(b);
             b = DataOpt.BuildGet((byte)devpartype.Dp_DevVolPar, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
-            b = DataOpt.BuildGet((byte)48, (byte)Displaytype.DislayParam);
+            b = DataOpt.BuildGet((byte)ClientSetCode.SET_EQPAR, (byte)Displaytype.DislayParam);
             bytes.Enqueue(b);
             return bytes;
         }

@@ -417,7 +417,7 @@ namespace AppClient
 
             // Modes 41 to 52 are all shown as the single btn_41 button, because no other button
             // carries those numbers.
-            if (DevOperate.CSysMess.Dm.VolMode.Mode >= 41 && DevOperate.CSysMess.Dm.VolMode.Mode <= 52)
+            if (DevOperate.CSysMess.Dm.VolMode.Mode >= (int)MC200ClientEnum.VolMode.SOUND && DevOperate.CSysMess.Dm.VolMode.Mode <= (int)MC200ClientEnum.VolMode.SOUND_HP_Speaer_POWEROFF)
             {
                 btn_41.Selected = true;
                 btn_41.FontColor = Color.White;                
@@ -569,7 +569,7 @@ namespace AppClient
             }
             byte index = byte.Parse(btn.Name.Replace("btn_", ""));
             DevOperate.CSysMess.Dm.VolMode.Mode = index;
-            DataOpt.SendSet((byte)49, DevOperate.CSysMess.Dm.VolMode);
+            DataOpt.SendSet((byte)devpartype.Dp_DevVolMode, DevOperate.CSysMess.Dm.VolMode);
 
             foreach (Control c in this.pnl_Preset.Controls)
             {
@@ -655,7 +655,7 @@ namespace AppClient
             // and 54 get handled.
             _working = true; //手动切换
             DevOperate.CSysMess.Dm.VolMode.Mode = index;
-            DataOpt.SendSet((byte)49, DevOperate.CSysMess.Dm.VolMode);
+            DataOpt.SendSet((byte)devpartype.Dp_DevVolMode, DevOperate.CSysMess.Dm.VolMode);
 
             foreach (Control c in this.pnl_Dev.Controls)
             {
@@ -874,7 +874,7 @@ namespace AppClient
                 {
                     GetSet gt = new GetSet();
                     gt.Val = 102;
-                    DataOpt.SendSet((byte)65, gt);
+                    DataOpt.SendSet(65, gt);
                     _downSpe = false;
                 }
             }
@@ -990,14 +990,14 @@ namespace AppClient
             {
                 if (!_working)
                     return;
-                if (args.FunId == 49)
+                if (args.FunId == (byte)ClientGetCode.GET_SETTINGID)
                 {
                     // Once the device confirms a preset mode (21 to 26), the stored preset
                     // parameters are sent with command 55 and the EQ mode is reset. Any other mode
                     // is copied into the parameters as SoundMd.
                     if(CSysMess.Dm.VolMode.Mode >= 21 && CSysMess.Dm.VolMode.Mode <= 26)
                     {
-                        DataOpt.SendSet((byte)55, DevOperate.CSysMess.Dm.VolPar);
+                        DataOpt.SendSet(55, DevOperate.CSysMess.Dm.VolPar);
                         AppCommon.AsynForVolPar();
 
                         DevOperate.CSysMess.Dm.EqPar.EqMode = 0;
@@ -1007,7 +1007,7 @@ namespace AppClient
                         DevOperate.CSysMess.Dm.VolPar.SoundMd = DevOperate.CSysMess.Dm.VolMode.Mode;
                     }
                 }
-                if (args.FunId == 54)
+                if (args.FunId == (byte)devpartype.Dp_DevVolPar)
                 {
                     var frm = AppCommon.OpenForm["FrmMain"] as FrmMain;
                     frm.RefreshForm();
@@ -1316,7 +1316,7 @@ namespace AppClient
                 if (DevOperate.CSysMess.Dm.VolMode.Mode == index)
                 {
                     DevOperate.CSysMess.Dm.VolMode.Mode = 1;
-                    DataOpt.SendSet((byte)49, DevOperate.CSysMess.Dm.VolMode);
+                    DataOpt.SendSet((byte)devpartype.Dp_DevVolMode, DevOperate.CSysMess.Dm.VolMode);
                     var temp = (this.pnl_Dev.Controls["btn_1"] as SelectButton);
                     temp.Selected = true;
                     var frm = AppCommon.OpenForm["FrmMain"] as FrmMain;

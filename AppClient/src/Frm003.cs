@@ -71,7 +71,7 @@ namespace AppClient
                 eqc.Gain = DevOperate.CSysMess.Dm.EqPar.EqGains.Gains[index];
                 // The stored gain is a slider step, so it is truncated to int and used to index
                 // _vallist. Any gain outside 0..48 will throw here.
-                eqList.SetEqGain(index, _vallist[(int)DevOperate.CSysMess.Dm.EqPar.EqGains.Gains[index]]);
+                eqList.SetEqGain(index, _vallist[DevOperate.CSysMess.Dm.EqPar.EqGains.Gains[index]]);
                 eqList.SetEqFc(index, eqc.Fc);
                 // In these two VolMode ranges the sliders are locked. The gain and curve are still
                 // refreshed first, so the display follows the device.
@@ -180,7 +180,7 @@ namespace AppClient
             CSysMess.Dm.EqPar.EqGains.Gains[index] = eqc.Gain;
             // Same step-to-dB lookup as in RefreshForm. The curve shows dB while EqPar keeps the
             // raw step.
-            eqList.SetEqGain(index, _vallist[(int)CSysMess.Dm.EqPar.EqGains.Gains[index]]);
+            eqList.SetEqGain(index, _vallist[CSysMess.Dm.EqPar.EqGains.Gains[index]]);
             eqList.SetEqFc(index, eqc.Fc);
             // Sliders only arm the timer instead of sending. The send happens in tm_Send_Elapsed
             // after the 150 ms interval, carrying the latest gains.

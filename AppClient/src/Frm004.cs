@@ -105,10 +105,9 @@ namespace AppClient
                 stream.Dispose();
             }
             bool flag = true;
-            // Modes 1, 2, 0x1f-0x23 and 0x29-0x34 disable the reverb-volume and pre-delay knobs
-            // and show them as 0. The key buttons 41-52 all fall inside 0x29-0x34, so picking any
-            // key disables both knobs.
-            if (((CSysMess.Dm.VolMode.Mode == 1) || (CSysMess.Dm.VolMode.Mode == 2)) || ((((CSysMess.Dm.VolMode.Mode >= 0x1f) && (CSysMess.Dm.VolMode.Mode <= 0x23)) || ((CSysMess.Dm.VolMode.Mode >= 0x29) && (CSysMess.Dm.VolMode.Mode <= 0x34))) || ((CSysMess.Dm.VolMode.Mode >= 0x29) && (CSysMess.Dm.VolMode.Mode <= 0x34))))
+            // Modes 1, 2, 31-35 and 41-52 disable the reverb-volume and pre-delay knobs and show
+            // them as 0. The key buttons are modes 41-52, so picking any key disables both knobs.
+            if (((CSysMess.Dm.VolMode.Mode == 1) || (CSysMess.Dm.VolMode.Mode == 2)) || (((CSysMess.Dm.VolMode.Mode >= (int)MC200ClientEnum.VolMode.RESERB_1) && (CSysMess.Dm.VolMode.Mode <= (int)MC200ClientEnum.VolMode.VALUE_D2)) || ((CSysMess.Dm.VolMode.Mode >= (int)MC200ClientEnum.VolMode.SOUND) && (CSysMess.Dm.VolMode.Mode <= (int)MC200ClientEnum.VolMode.SOUND_HP_Speaer_POWEROFF))))
             {
                 flag = false;
             }
@@ -127,7 +126,7 @@ namespace AppClient
             this.lbl_AccIn.ForeColor = this.btn_AccIn.Selected ? Color.FromArgb(0x6c, 190, 0x5e) : Color.FromArgb(0x7d, 0x7d, 0x7d);
             this.lbl_Noise.ForeColor = this.btn_Noise.Selected ? Color.FromArgb(0x6c, 190, 0x5e) : Color.FromArgb(0x7d, 0x7d, 0x7d);
             this.lbl_LstWetDry.ForeColor = this.btn_LstWetDry.Selected ? Color.FromArgb(0x6c, 190, 0x5e) : Color.FromArgb(0x7d, 0x7d, 0x7d);
-            this.kob_NoiseLevel.Value = this.btn_Noise.Selected ? ((int) CSysMess.Dm.VolStat.NoiseLevel) : 0;
+            this.kob_NoiseLevel.Value = this.btn_Noise.Selected ? CSysMess.Dm.VolStat.NoiseLevel : 0;
             this.kob_NoiseLevel.Enabled = this.btn_Noise.Selected;
         }
 
@@ -160,7 +159,7 @@ namespace AppClient
             // The mode goes to the device with function 0x31. Frm001 and Frm003 are then
             // refreshed, since they also show the mode. Both must already be open, or the cast
             // yields null and the call throws.
-            DataOpt.SendSet(0x31, CSysMess.Dm.VolMode);
+            DataOpt.SendSet((byte)devpartype.Dp_DevVolMode, CSysMess.Dm.VolMode);
             Frm001 frm = AppCommon.OpenForm["Frm001"] as Frm001;
             frm.RefreshForm();
             Frm003 frm2 = AppCommon.OpenForm["Frm003"] as Frm003;
@@ -189,11 +188,11 @@ namespace AppClient
             CSysMess.Dm.VolStat.Noise = Convert.ToByte(this.btn_Noise.Selected);
             // Noise lives in VolStat and is sent with function 0x22.
             AppCommon.AsynToVolPar();
-            DataOpt.SendSet(0x22, CSysMess.Dm.VolStat);
+            DataOpt.SendSet((byte)SetFunId.音量独立设置, CSysMess.Dm.VolStat);
             this.lbl_Noise.ForeColor = this.btn_Noise.Selected ? Color.FromArgb(0x6c, 190, 0x5e) : Color.FromArgb(0x7d, 0x7d, 0x7d);
             // The level knob shows the stored level only while noise reduction is on. It shows 0
             // and is disabled otherwise.
-            this.kob_NoiseLevel.Value = this.btn_Noise.Selected ? ((int) CSysMess.Dm.VolStat.NoiseLevel) : 0;
+            this.kob_NoiseLevel.Value = this.btn_Noise.Selected ? CSysMess.Dm.VolStat.NoiseLevel : 0;
             this.kob_NoiseLevel.Enabled = this.btn_Noise.Selected;
         }
 
@@ -263,11 +262,11 @@ namespace AppClient
             // 0x33.
             if (tm_Send.Tag.ToString() == "VolStat")
             {
-                DataOpt.SendSet(0x22, CSysMess.Dm.VolStat);
+                DataOpt.SendSet((byte)SetFunId.音量独立设置, CSysMess.Dm.VolStat);
             }
             else
             {
-                DataOpt.SendSet(0x33, CSysMess.Dm.RevPar);
+                DataOpt.SendSet((byte)devpartype.Dp_DevRevPar, CSysMess.Dm.RevPar);
             }
         }
 

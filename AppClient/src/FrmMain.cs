@@ -271,11 +271,11 @@ namespace AppClient
                 byte response = args.FunId;
 
                 // Outside a settings load, each reply is a device-side change pushed to the
-                // panels. Only replies with 0x5b at byte 4 are accepted.
+                // panels. Only reports (DataOpt.KindReport at byte 4) are accepted.
                 if (!_isRead)
                 {
-                    if (args.RecData[4] != 0x5b) return;// 命令有问题
-                    if (args.FunId == 54)
+                    if (args.RecData[4] != DataOpt.KindReport) return;// 命令有问题
+                    if (args.FunId == (byte)devpartype.Dp_DevVolPar)
                     {
                         AppCommon.AsynForVolPar();
                     }

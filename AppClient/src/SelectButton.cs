@@ -652,16 +652,14 @@ namespace AppClient
             {
                 if (_holdingSpace)
                 {
-                    // Codes 32, 27 and 9 are the virtual-key codes for Space, Escape and Tab; 13
-                    // below is Enter.
-                    if (((int)msg.WParam) == 32)
+                    if (((int)msg.WParam) == (int)Keys.Space)
                     {
                         _holdingSpace = false;
                         this.OnMouseUp(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
                         this.PerformClick();
                         return true;
                     }
-                    else if (((int)msg.WParam) == 27 || ((int)msg.WParam) == 0x9)
+                    else if (((int)msg.WParam) == (int)Keys.Escape || ((int)msg.WParam) == (int)Keys.Tab)
                     {
                         _holdingSpace = false;
                         this.OnMouseUp(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
@@ -671,7 +669,7 @@ namespace AppClient
             }
             else if (msg.Msg == WM_KEYDOWN)
             {
-                if (((int)msg.WParam) == 32)
+                if (((int)msg.WParam) == (int)Keys.Space)
                 {
                     // The Space press is remembered so that the key-up can complete a click; Enter
                     // clicks at once on key-down.
@@ -679,7 +677,7 @@ namespace AppClient
                     this.OnMouseDown(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
                     return true;
                 }
-                else if (((int)msg.WParam) == 13)
+                else if (((int)msg.WParam) == (int)Keys.Enter)
                 {
                     this.PerformClick();
                     return true;

@@ -1281,12 +1281,11 @@ namespace AppClient
             int keyvalue = e.KeyValue;
             float tvalue = _value;
 
-            // These are Windows virtual-key codes: 38 is Up, 40 is Down, 37 is Left, 39 is Right
-            // and 13 is Enter. Left and Right move focus and do not change the value, so
-            // LeftRightKeyIncrement is never used here.
+            // Left and Right move focus and do not change the value, so LeftRightKeyIncrement is
+            // never used here.
             switch (keyvalue)
             {
-                case 38:    //上箭头
+                case (int)Keys.Up:    //上箭头
                     if (Value + _upDownKeyIncrement <= _maxValue)
                     {
                         tvalue += this._upDownKeyIncrement;
@@ -1296,11 +1295,11 @@ namespace AppClient
                         tvalue = _maxValue;
                     }
                     break;
-                case 37:    //左箭头
+                case (int)Keys.Left:    //左箭头
                     // "+{TAB}" is Shift+Tab in SendKeys syntax, which moves focus backward.
                     SendKeys.Send("+{TAB}");
                     break;
-                case 40:    //下箭头
+                case (int)Keys.Down:    //下箭头
                     if (Value - _upDownKeyIncrement >= _minValue)
                     {
                         tvalue -= this._upDownKeyIncrement;
@@ -1310,10 +1309,10 @@ namespace AppClient
                         tvalue = _minValue;
                     }
                     break;
-                case 39:    //右箭头
+                case (int)Keys.Right:    //右箭头
                     SendKeys.Send("{TAB}");
                     break;
-                case 13:
+                case (int)Keys.Enter:
                     // Enter moves focus on, which triggers Validated and so commits the typed
                     // text.
                     SendKeys.Send("{TAB}");

@@ -799,12 +799,12 @@ namespace AppControl
             List<int> keys = dic.Keys.ToList();
             switch (e.KeyValue)
             {
-                // The key codes are the standard virtual keys: PageUp, Left and Up move to the
-                // next enabled item with a higher index, and PageDown, Right and Down move to a
-                // lower one. This matches the wheel direction above.
-                case 33: //↑
-                case 37:
-                case 38:
+                // PageUp, Left and Up move to the next enabled item with a higher index, and
+                // PageDown, Right and Down move to a lower one. This matches the wheel direction
+                // above.
+                case (int)Keys.PageUp: //↑
+                case (int)Keys.Left:
+                case (int)Keys.Up:
                     if (keys.IndexOf(_selectedIndex) + 1 > keys.Count - 1)
                         return;
                     SelectedIndex = keys[keys.IndexOf(_selectedIndex) + 1];
@@ -813,9 +813,9 @@ namespace AppControl
                         this.SelectedIndexChanged(this, e);
                     }
                     break;
-                case 34://↓
-                case 39:
-                case 40:
+                case (int)Keys.PageDown://↓
+                case (int)Keys.Right:
+                case (int)Keys.Down:
                     if (keys.IndexOf(_selectedIndex) - 1 < 0)
                         return;
                     SelectedIndex = keys[keys.IndexOf(_selectedIndex) - 1];
@@ -824,7 +824,7 @@ namespace AppControl
                         this.SelectedIndexChanged(this, e);
                     }
                     break;
-                case 13://回车
+                case (int)Keys.Enter://回车
                     // Enter is turned into a Tab so the focus moves to the next control, the way
                     // form fields behave.
                     System.Windows.Forms.SendKeys.Send("{TAB}");
