@@ -298,10 +298,7 @@ namespace AppClient
                 return T;
             DataRow[] drs = CSysMess.TextDt.Select("frm='Control' and cname='" + textIndex + "' and texttype=2");
             if (drs.Length == 0) return T;
-            string clumName = "ctext";
-            {
-                T = drs[0][clumName].ToString();
-            }
+            T = drs[0]["ctext"].ToString();
             return T;
         }
 
@@ -312,10 +309,7 @@ namespace AppClient
                 return T;
             DataRow[] drs = CSysMess.TextDt.Select("frm='" + frm + "' and cname='" + cname + "'");
             if (drs.Length == 0) return T;
-            string clumName = "ctext";
-            {
-                T = drs[0][clumName].ToString();
-            }
+            T = drs[0]["ctext"].ToString();
             return T;
         }
 
@@ -429,7 +423,7 @@ namespace AppClient
         {
             decimal speed = 1;
             decimal otherV = (decimal)currentV;
-            decimal temperature = 304.799990246m;
+            decimal mmPerFoot = 304.799990246m;
             switch (unit)
             {
                 case "ms":
@@ -439,11 +433,11 @@ namespace AppClient
                     otherV = (decimal)currentV / 1000 * 340 * 100;
                     break;
                 case "ft":
-                    speed = temperature / 340;
+                    speed = mmPerFoot / 340;
                     otherV = (decimal)currentV / speed;
                     break;
                 case "in":
-                    otherV = (decimal)currentV / 1000 * 340 * 100 * (decimal)0.3937008;
+                    otherV = (decimal)currentV / 1000 * 340 * 100 * 0.3937008m;
                     break;
             }
             return (float)(decimal.Parse(otherV.ToString("0.000")));
@@ -460,22 +454,22 @@ namespace AppClient
         {
             decimal speed = 1;
             decimal otherV = (decimal)currentV;
-            decimal temperature = 304.799990246m;
+            decimal mmPerFoot = 304.799990246m;
             switch (unit)
             {
                 case "ms":
                     speed = 1;
                     break;
                 case "cm":
-                    speed = (decimal)1 / 340;
+                    speed = 1m / 340;
                     otherV = (decimal)currentV * 10 * speed;
                     break;
                 case "ft":
-                    speed = temperature / 340;
+                    speed = mmPerFoot / 340;
                     otherV = (decimal)currentV * speed;
                     break;
                 case "in":
-                    otherV = (decimal)currentV / (decimal)0.3937008 / 100 / 340 * 1000;
+                    otherV = (decimal)currentV / 0.3937008m / 100 / 340 * 1000;
                     break;
             }
             return (float)(decimal.Parse(otherV.ToString("0.000")));

@@ -32,7 +32,7 @@ namespace AppClient
         WavRecorder _wrec = null;
         NAudioRecord rc = new NAudioRecord();
 
-        private UsbWatcher ezUSB = new UsbWatcher();
+        private UsbWatcher _usbWatcher = new UsbWatcher();
         public Frm001()
         {
             InitializeComponent();
@@ -73,7 +73,7 @@ namespace AppClient
 
             this.pnl_Spe.ScrollControlIntoView(this.sbar);
 
-            ezUSB.AddUSBEventWatcher(USBEventHandler, USBEventHandler, new TimeSpan(0, 0, 3));
+            _usbWatcher.AddUSBEventWatcher(USBEventHandler, USBEventHandler, new TimeSpan(0, 0, 3));
         }
 
         private void SetBar()
@@ -329,8 +329,8 @@ namespace AppClient
                 // one more than its cell number.
                 start = this.pnl_Spe.Controls.Count + 1;
           
-                int x = (start - 1) / 3;
-                int y = (start - 1) % 3;                
+                int addRow = (start - 1) / 3;
+                int addCol = (start - 1) % 3;                
                 var sd = new SpeCtr();
                 sd.TextFont = new Font("宋体",15);
                 sd.Name = "spc_add";
@@ -338,8 +338,8 @@ namespace AppClient
                 sd.LblText = "num " + (start + 1);              
                 sd.Width = 93;
                 sd.Height = 32;
-                sd.Left = left + sd.Width * y + (-1 * y);
-                sd.Top = top + sd.Height * x;
+                sd.Left = left + sd.Width * addCol + (-1 * addCol);
+                sd.Top = top + sd.Height * addRow;
                 this.pnl_Spe.Controls.Add(sd);
                 sd.BtnClick += new EventHandler(spe_BtnClick);
                 SetBar();
@@ -1093,7 +1093,7 @@ namespace AppClient
             {
                 SpeCtr sp = c as SpeCtr;
                 if (sp.Name == "spc_add")
-                    continue; ;
+                    continue;
                 string id = sp.Name.Replace("spc_m_", "");
                 DataRow[] drs = _keyDt.Select("id='" + id + "'");
                 if (drs.Length == 0)
@@ -1118,7 +1118,7 @@ namespace AppClient
             {
                 SpeCtr sp = c as SpeCtr;
                 if (sp.Name == "spc_add")
-                    continue; ;
+                    continue;
                 string id = sp.Name.Replace("spc_m_", "");
                 HotKey.UnregisterHotKey(this.Handle, int.Parse(id));
                 DataRow[] drs = _keyDt.Select("id='" + id + "'");
@@ -1152,7 +1152,7 @@ namespace AppClient
                 tm_Rec.Enabled = false;
                 tm.Enabled = false;
                 tm_play.Enabled = false;
-                ezUSB.RemoveUSBEventWatcher();
+                _usbWatcher.RemoveUSBEventWatcher();
             }
             catch
             {
@@ -1352,8 +1352,7 @@ namespace AppClient
                 return;
             this.Invoke(new MethodInvoker(() =>
                 {
-                    EventArrivedEventArgs args = e;
-                    string eventType = args.NewEvent.ClassPath.ClassName;
+                    string eventType = e.NewEvent.ClassPath.ClassName;
                     // Only removal is acted on. Insertion is left empty.
                     if (eventType == "__InstanceCreationEvent")
                     {
@@ -1362,14 +1361,14 @@ namespace AppClient
                     else if (eventType == "__InstanceDeletionEvent")
                     {
                         //USB拔出事件
-                        string media = "2D99";
-                        string mediaPid = "B002";
+                        string vid = "2D99";
+                        string pid = "B002";
                         foreach (USBControllerDevice device in UsbWatcher.WhoUSBControllerDevice(e))
                         {
                             string pnpId = device.Dependent.ToUpper();
                             // Device removal is matched by two fixed substrings in the PnP device
                             // id.
-                            if (pnpId.Contains(media) && pnpId.Contains(mediaPid))
+                            if (pnpId.Contains(vid) && pnpId.Contains(pid))
                             {
                                 //设备USB拔出
                                 _mplayer.close();

@@ -11,10 +11,10 @@ namespace AppClient
     /// </summary>
     public partial class Frm001b : BaseForm
     {
-        private string aa;
-        public string SpePath { get => aa; set => aa = value; }
-        private byte ab;
-        public byte Index { get => ab; set => ab = value; }
+        private string _spePath;
+        public string SpePath { get => _spePath; set => _spePath = value; }
+        private byte _index;
+        public byte Index { get => _index; set => _index = value; }
         private byte[] _spcData = null;
         /// <summary>
         /// True only while an upload is in progress, and it gates all reply handling.
@@ -63,8 +63,6 @@ namespace AppClient
                     {
                         lbl_Text.Text = "数据传输中，暂时无法操作设备";
                         //发送数据
-                        SpecStep2 st = new SpecStep2();
-                        st.Step = 2;
                         //拆分数据
                         int len = _spcData.Length;
                         int oneLen = 240;

@@ -108,15 +108,12 @@ namespace AppClient
 
         private void DevDisconnect(DevOperate.DevDisconnectEventArgs args)
         {
-            // mi is always null at this point; the check only builds the delegate once per call.
-            MethodInvoker mi = null;
             try
             {
-                if (mi == null)
-                    mi = new MethodInvoker(() =>
-                   {
-                       this.tm_Level.Enabled = false;
-                   });
+                MethodInvoker mi = new MethodInvoker(() =>
+                {
+                    this.tm_Level.Enabled = false;
+                });
                 // Invoke throws if the handle is gone during shutdown; the empty catch swallows
                 // that so a disconnect never faults the caller.
                 this.Invoke(mi);

@@ -198,29 +198,24 @@ namespace AppClient
 
         private void kob_ValueChanged(object sender, EventArgs e)
         {
-            KobTextValue value2 = sender as KobTextValue;
-            string str = value2.Tag.ToString();
-            string str2 = str;
-            if (str2 != null)
+            KobTextValue kob = sender as KobTextValue;
+            switch (kob.Tag.ToString())
             {
-                switch (str2)
-                {
-                    case "RevVol":
-                        CSysMess.Dm.RevPar.RevVol = Convert.ToByte(value2.Value);
-                        // Knob moves only store the value and restart the 150 ms timer. The device
-                        // is sent one packet after movement stops, not one per step. The Tag
-                        // records which block to send, and the last knob touched wins.
-                        tm_Send.Tag = "RevPar";
-                        break;
-                    case "Delay":
-                        CSysMess.Dm.RevPar.Delay = Convert.ToByte(value2.Value);
-                        tm_Send.Tag = "RevPar";
-                        break;
-                    case "NoiseLevel":
-                        CSysMess.Dm.VolStat.NoiseLevel = Convert.ToByte(value2.Value);
-                        tm_Send.Tag = "VolStat";
-                        break;
-                }
+                case "RevVol":
+                    CSysMess.Dm.RevPar.RevVol = Convert.ToByte(kob.Value);
+                    // Knob moves only store the value and restart the 150 ms timer. The device
+                    // is sent one packet after movement stops, not one per step. The Tag
+                    // records which block to send, and the last knob touched wins.
+                    tm_Send.Tag = "RevPar";
+                    break;
+                case "Delay":
+                    CSysMess.Dm.RevPar.Delay = Convert.ToByte(kob.Value);
+                    tm_Send.Tag = "RevPar";
+                    break;
+                case "NoiseLevel":
+                    CSysMess.Dm.VolStat.NoiseLevel = Convert.ToByte(kob.Value);
+                    tm_Send.Tag = "VolStat";
+                    break;
             }
             // Setting Enabled to true again while the timer is running does not reset its
             // countdown, so a send can still fire mid-drag.

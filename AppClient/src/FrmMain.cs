@@ -184,11 +184,9 @@ namespace AppClient
 
         private void DevDisconnect(DevDisconnectEventArgs args)
         {
-            MethodInvoker mi = null;
             try
             {
-                if (mi == null)
-                mi = delegate
+                MethodInvoker mi = delegate
                 {
                     CSysMess.Dm.Online = false;
                     _num = 0;
@@ -203,19 +201,17 @@ namespace AppClient
         }
         private void OnLineState(DevOnLineEventArgs args)
         {
-            MethodInvoker mi = null;
             try
             {
-                if (mi == null)
-                mi = delegate
+                MethodInvoker mi = delegate
                 {
                     if (_stop) return;
-                    bool IsOl = CSysMess.Dm.Online;
+                    bool wasOnline = CSysMess.Dm.Online;
                     CSysMess.Dm.Online = args.Online;
                     // Only the offline-to-online edge starts a settings load. A repeated online
                     // report while already online neither restarts the load nor falls through to
                     // the offline branch.
-                    if (args.Online && !IsOl)
+                    if (args.Online && !wasOnline)
                     {
                         _num = 0;
                         // _isAddFrame keeps one load per connection. It is set back to true by a
@@ -268,7 +264,6 @@ namespace AppClient
             this.Invoke(new MethodInvoker(delegate
             {
                 if (!CSysMess.Dm.Online) return;
-                byte response = args.FunId;
 
                 // Outside a settings load, each reply is a device-side change pushed to the
                 // panels. Only reports (DataOpt.KindReport at byte 4) are accepted.
@@ -287,8 +282,7 @@ namespace AppClient
                 }
                 else
                 {
-                    FrmBar frmBar = null;
-                    frmBar = this.Controls["FrmBar"] as FrmBar;
+                    FrmBar frmBar = this.Controls["FrmBar"] as FrmBar;
                     // If the bar form is not found, the load stops with _isRead still true, and
                     // later replies keep being treated as load replies.
                     if (frmBar == null) return;

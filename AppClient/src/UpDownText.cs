@@ -1340,14 +1340,14 @@ namespace AppClient
         /// <param name="e"></param>
         private void tm_Tick(object sender, EventArgs e)
         {
-            System.DateTime System_DateTime = System.DateTime.Now;
+            DateTime now = DateTime.Now;
             // Measures the time since the press from mouseDownTime, which OnMouseDown sets.
-            System.TimeSpan TimeSpan = new System.TimeSpan(System_DateTime.Ticks - mouseDownTime.Ticks);
+            TimeSpan elapsed = new TimeSpan(now.Ticks - mouseDownTime.Ticks);
 
             // TimeSpan.Milliseconds is only the millisecond part (0 to 999), not the total elapsed
             // time. So the speed-up to 20 ms happens only in ticks where that part is over 500,
             // not once 500 ms have passed in total.
-            if(TimeSpan.Milliseconds > 500)
+            if(elapsed.Milliseconds > 500)
             {
                 tm.Interval = 20;
             }

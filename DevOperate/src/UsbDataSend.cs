@@ -154,8 +154,6 @@ namespace DevOperate
                                                 timeout = 3 * 1000;
                                                 break;
                                         }
-                                        List<byte> rec_Data = new List<byte>();
-                                        rec_Data.Add(data[3]);
 
                                         received_count = 0;
                                         Array.Clear(buffer, 0, 256);
@@ -207,13 +205,13 @@ namespace DevOperate
 
                                         if (!_resucc)
                                         {
-                                            bool falg = true;
+                                            bool resend = true;
                                             // Commands 0x03 and 0x08 are never resent; if they
                                             // time out, they fail straight away.
                                             if (_write[3] == 0x03 || _write[3] == 0x08)
-                                                falg = false;
+                                                resend = false;
 
-                                            if (falg)
+                                            if (resend)
                                             {
 
                                                 received_count = 0;
@@ -241,16 +239,15 @@ namespace DevOperate
                                                 }
 
                                                 DateTime _startTime = System.DateTime.Now;
-                                                bool timeOut = false;
+                                                bool replied = false;
                                                 while (_startTime.AddMilliseconds(timeout) > System.DateTime.Now)
                                                 {
                                                     Thread.Sleep(1);
                                                     if (_resucc)
                                                     {
-                                                        // Despite its name, this flag is true when a reply
-                                                        // arrived. The "timeout 1" log is written only when
-                                                        // the flag is false.
-                                                        timeOut = true;
+                                                        // The "timeout 1" log is written only when no reply
+                                                        // arrived.
+                                                        replied = true;
                                                         break;
                                                     }
                                                 }
@@ -267,7 +264,7 @@ namespace DevOperate
 
                                                 if (!_resucc)
                                                 {
-                                                    if (!timeOut)
+                                                    if (!replied)
                                                     {
                                                         string ss = CCommon.ByteToString(data, data.Length);
                                                         WriteLog.WriteMessage("发送数据：" + ss + "接收超时1");
@@ -470,7 +467,7 @@ namespace DevOperate
             if (received_count == 0)
             {
                 //查找帧头位置5a5a
-                int index = Array.IndexOf(data, (byte)(Convert.ToByte("5A",16)));
+                int index = Array.IndexOf(data, Convert.ToByte("5A",16));
                 if (index >= 0)
                 {
                     Array.Copy(data, index, buffer, received_count, data.Length - index);
