@@ -15,7 +15,7 @@ namespace AppClient
 		/// </summary>
 		private Point _p ;
 		private bool _activity = false;							// 是否获得输入焦点
-		private System.Drawing.Image _tempImg = null;			// 按钮图片
+		private System.Drawing.Image _knobImage = null;			// 按钮图片
 		private bool _down = false;								// 指示鼠标左键是否被按下
 		private Size _kobSize = new Size(98,92);				// 控件大小
 		private int _imaCount = 20;								// 图片数量
@@ -34,7 +34,7 @@ namespace AppClient
 		public KobButton()
 		{
 			InitializeComponent();
-			_tempImg = AppClient.Properties.Resources.knob;
+			_knobImage = AppClient.Properties.Resources.knob;
 		}
 
 		public int ImaCount
@@ -172,11 +172,11 @@ namespace AppClient
 				int _size_int = Convert.ToInt32(_size);	//变为整型
 				// The knob image is a vertical strip of KobSize-high frames; an index whose frame
 				// would run past the bottom of the strip is replaced by the last frame.
-				if(_size_int*this._kobSize.Height+this._kobSize.Height>this._tempImg.Height)
+				if(_size_int*this._kobSize.Height+this._kobSize.Height>this._knobImage.Height)
 					_size_int = this._imaCount-1;
 				Bitmap temp = new Bitmap(this.Width,this.Height);
 				Graphics tg = Graphics.FromImage(temp);
-				Bitmap b1 = GetPart(this._tempImg,0,0,this._kobSize.Width,this._kobSize.Height,0,_size_int*this._kobSize.Height);
+				Bitmap b1 = GetPart(this._knobImage,0,0,this._kobSize.Width,this._kobSize.Height,0,_size_int*this._kobSize.Height);
 				tg.DrawImage(b1,0,0);
 				g.DrawImage(temp,0,0);
 				tg.Dispose();
@@ -339,9 +339,9 @@ namespace AppClient
 		protected override void OnEnabledChanged(EventArgs e)
 		{
 			if(this.Enabled)
-				this._tempImg = AppClient.Properties.Resources.knob;
+				this._knobImage = AppClient.Properties.Resources.knob;
 			else
-				this._tempImg = AppClient.Properties.Resources.knobdisanble;
+				this._knobImage = AppClient.Properties.Resources.knobdisanble;
 			base.OnEnabledChanged (e);
 		}
 

@@ -538,18 +538,18 @@ namespace AppClient
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             TextFormatFlags flags = GetTextFormatFlags(_textAlign, false);
             //文字绘制的矩形显示区域
-            Rectangle projecBounds = new Rectangle(this._offsetx, _offsety, this.Width, this.Height);
+            Rectangle textBounds = new Rectangle(this._offsetx, _offsety, this.Width, this.Height);
             if (_projection)
             {
                 // The shadow is the same text drawn first, ProjecOffset pixels right and down, so
                 // the main text covers it; with offset 1 at origin (0,0) the shadow starts at
                 // (1,1).
-                Rectangle projecBounds1 = new Rectangle(this._offsetx + _projecOffset, _offsety + _projecOffset, this.Width, this.Height);
+                Rectangle shadowBounds = new Rectangle(this._offsetx + _projecOffset, _offsety + _projecOffset, this.Width, this.Height);
                 //文本投影效果绘制
-                TextRenderer.DrawText(g, this.Text, this.Font, projecBounds1, _projecColor, flags);
+                TextRenderer.DrawText(g, this.Text, this.Font, shadowBounds, _projecColor, flags);
             }
             //文本绘制
-            TextRenderer.DrawText(g, this.Text, this.Font, projecBounds, _fontColor, flags);
+            TextRenderer.DrawText(g, this.Text, this.Font, textBounds, _fontColor, flags);
         }
 
         //根据对齐方式获得文本格式

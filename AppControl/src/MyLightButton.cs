@@ -399,7 +399,7 @@ namespace AppControl
                 border_normal_color = _borderPressedColor;
             }
 
-            using (GraphicsPath pen = DrawHelper.CreatePath(rect1, 4, _ellipse))
+            using (GraphicsPath path = DrawHelper.CreatePath(rect1, 4, _ellipse))
             {
                 using (LinearGradientBrush brush = new LinearGradientBrush(rect, my_BackColor, _innerBorderColor, rotationAngle))
                 {
@@ -409,11 +409,11 @@ namespace AppControl
                     // state colour in the middle, giving the glossy band.
                     blend.Factors = new float[] { 1.0f, 0.7f, 0.0f, 0.7f, 1.0f };
                     brush.Blend = blend;
-                    g.FillPath(brush, pen);
+                    g.FillPath(brush, path);
                 }
                 using (Pen p = new Pen(border_normal_color))
                 {
-                    g.DrawPath(p, pen);
+                    g.DrawPath(p, path);
 
                 }
             }
@@ -421,11 +421,11 @@ namespace AppControl
             // Shrunk by one pixel so the inner border sits inside the outer one; the text uses
             // this smaller rectangle too.
             rect.Inflate(-1, -1);
-            using (GraphicsPath pen = DrawHelper.CreatePath(rect, 4, _ellipse))
+            using (GraphicsPath path = DrawHelper.CreatePath(rect, 4, _ellipse))
             {
                 using (Pen p = new Pen(_innerBorderColor))
                 {
-                    g.DrawPath(p, pen);
+                    g.DrawPath(p, path);
 
                 }
             }
@@ -441,9 +441,9 @@ namespace AppControl
         public void SetRegion()
         {
             Rectangle rect = new Rectangle(0, 0, this.Width, this.Height);
-            using (GraphicsPath pen = DrawHelper.CreatePath(rect, 4, _ellipse))
+            using (GraphicsPath path = DrawHelper.CreatePath(rect, 4, _ellipse))
             {
-                Region = new Region(pen);
+                Region = new Region(path);
 
             }
 

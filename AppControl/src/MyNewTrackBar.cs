@@ -1031,10 +1031,10 @@ namespace AppControl
         /// <param name="e"></param>
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            int vscrMove = 0;
-            int iori = 0;
-            int SvScrool = 0;
-            // Unless a drag that began on the knob is under way, vscrMove stays 0 and the
+            int valueDelta = 0;
+            int oldValue = 0;
+            int newValue = 0;
+            // Unless a drag that began on the knob is under way, valueDelta stays 0 and the
             // assignment below leaves Value as it is, so hovering never moves the knob.
             if ((leftButtonDown) && (e.Button == MouseButtons.Left))
             {
@@ -1044,36 +1044,36 @@ namespace AppControl
                     // The divisor is how far the knob's left edge can travel: the width minus both
                     // indents and one knob width. For Width 200, IndentWidth 6 and a 16-wide knob
                     // that is 172 px, so over 0..10 one step takes about 17.2 px of mouse travel.
-                    vscrMove = (int)(fmove * (_maximum - _minimum) / (Width - 2 * _indentWidth - _trackerSize.Width));
+                    valueDelta = (int)(fmove * (_maximum - _minimum) / (Width - 2 * _indentWidth - _trackerSize.Width));
                 }
                 else
                 {
                     // Screen Y grows downwards while the value grows upwards, so the delta is
                     // reversed and moving up gives a positive change.
                     float fmove = Pstart.Y - e.Y;
-                    vscrMove = (int)(fmove * (_maximum - _minimum) / (Height - 2 * _indentHeight - _trackerSize.Width));
+                    valueDelta = (int)(fmove * (_maximum - _minimum) / (Height - 2 * _indentHeight - _trackerSize.Width));
                 }
             }
 
-            iori = _value;
-            SvScrool = _value + vscrMove;
+            oldValue = _value;
+            newValue = _value + valueDelta;
 
-            if (SvScrool < _minimum)
+            if (newValue < _minimum)
             {
                 Value = _minimum;
             }
-            else if (SvScrool > _maximum)
+            else if (newValue > _maximum)
             {
                 Value = _maximum;
             }
             else
             {
-                Value = SvScrool;
+                Value = newValue;
             }
 
             Invalidate(false);
 
-            if (iori != _value)
+            if (oldValue != _value)
             {
                 // Pstart moves only when the value actually changed. The step is truncated to a
                 // whole number, so a movement smaller than one step leaves the anchor in place and
@@ -1668,7 +1668,7 @@ namespace AppControl
                     // multiple of 10 shows 2. TickMultiple must not be 0 here; its setter accepts
                     // any value.
                     tickvalue = Convert.ToString((_minimum + tickFrequency * i) / _tickMultiple, 10);
-                    g.DrawString(tickvalue, font, sb, drawRect.Left + tick * (int)i, drawRect.Top + drawRect.Height / 2f, stringformat);
+                    g.DrawString(tickvalue, font, sb, drawRect.Left + tick * i, drawRect.Top + drawRect.Height / 2f, stringformat);
                 }
                 tickvalue = Convert.ToString(_maximum / _tickMultiple, 10);
                 g.DrawString(tickvalue, font, sb, drawRect.Right, drawRect.Top + drawRect.Height / 2f, stringformat);
@@ -1679,7 +1679,7 @@ namespace AppControl
                 for (i = 0; i <= tickcount; i++)
                 {
                     tickvalue = Convert.ToString((_minimum + tickFrequency * i) / _tickMultiple, 10);
-                    g.DrawString(tickvalue, font, sb, drawRect.Left + drawRect.Width / 2f, drawRect.Bottom - tick * (int)i, stringformat);
+                    g.DrawString(tickvalue, font, sb, drawRect.Left + drawRect.Width / 2f, drawRect.Bottom - tick * i, stringformat);
                 }
                 tickvalue = Convert.ToString(_maximum / _tickMultiple, 10);
                 g.DrawString(tickvalue, font, sb, drawRect.Left + drawRect.Width / 2f, drawRect.Top, stringformat);

@@ -1,7 +1,7 @@
 namespace AppHelper
 {
     /// <summary>
-    /// The database access that CSysMess.DB names. Nothing opens a database (DESIGN.md), so the
+    /// The database access that CSysMess.DB names. Nothing opens a database, so the
     /// type holds nothing.
     /// </summary>
     public class DbOleCtrl
