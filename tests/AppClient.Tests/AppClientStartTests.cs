@@ -134,7 +134,7 @@ sealed class UiContext : SynchronizationContext
 }
 
 /// <summary>
-/// Jobs 1, 2 and 13: the main window starts offline, connects to the device stand-in and reads it,
+/// The main window starts offline, connects to the device stand-in and reads it,
 /// goes offline when it is unplugged, and shows the device info or the "not connected" message.
 /// </summary>
 [Collection("Program")]

@@ -23,7 +23,7 @@ public class AppControlTests
     [Fact]
     public void ReadmeExampleShowsTheUnusedControls()
     {
-        // README example (job 16)
+        // README example
         var form = new Form { Text = "AppControl" };
         var combo = new MyComboBox { Location = new Point(10, 10) };
         combo.Items.Add(new Item { Text = "Low", Value = 1 });

@@ -11,7 +11,7 @@ using Stubs;
 using Xunit;
 
 /// <summary>
-/// Jobs 10-12: the volume, equaliser and effects pages, driven through their own controls in the
+/// The volume, equaliser and effects pages, driven through their own controls in the
 /// program's main window, checked against what the device stand-in keeps and what the pages show;
 /// then the AppClient controls that the pages are built from (SelectButton, TimeBar, LedCtr).
 /// </summary>

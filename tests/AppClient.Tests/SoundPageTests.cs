@@ -12,7 +12,7 @@ using Stubs;
 using Xunit;
 
 /// <summary>
-/// Jobs 3-9: the sound page (Frm001) inside the program's main window, driven through its own
+/// The sound page (Frm001) inside the program's main window, driven through its own
 /// handlers and controls against the device stand-in.
 /// </summary>
 [Collection("Program")]

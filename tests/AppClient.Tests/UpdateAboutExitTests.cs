@@ -12,7 +12,7 @@ using Stubs;
 using Xunit;
 
 /// <summary>
-/// Jobs 14 and 15: the options menu's firmware update and About, the minimise and close buttons.
+/// The options menu's firmware update and About, the minimise and close buttons.
 /// </summary>
 [Collection("Program")]
 public class UpdateAboutExitTests
