@@ -890,7 +890,7 @@ namespace AppControl
         {
             // The int value is widened to Decimal for the handlers.
             if (ValueChanged != null)
-                ValueChanged(this, (Decimal)value);
+                ValueChanged(this, value);
         }
 
         /// <summary>
