@@ -104,20 +104,20 @@ namespace AppClient
                 stream.Close();
                 stream.Dispose();
             }
-            bool flag = true;
+            bool reverbEnabled = true;
             // Modes 1, 2, 31-35 and 41-52 disable the reverb-volume and pre-delay knobs and show
             // them as 0. The key buttons are modes 41-52, so picking any key disables both knobs.
             if (((CSysMess.Dm.VolMode.Mode == 1) || (CSysMess.Dm.VolMode.Mode == 2)) || (((CSysMess.Dm.VolMode.Mode >= (int)MC200ClientEnum.VolMode.RESERB_1) && (CSysMess.Dm.VolMode.Mode <= (int)MC200ClientEnum.VolMode.VALUE_D2)) || ((CSysMess.Dm.VolMode.Mode >= (int)MC200ClientEnum.VolMode.SOUND) && (CSysMess.Dm.VolMode.Mode <= (int)MC200ClientEnum.VolMode.SOUND_HP_Speaer_POWEROFF))))
             {
-                flag = false;
+                reverbEnabled = false;
             }
-            this.kob_RevVol.Enabled = flag;
-            this.kob_Delay.Enabled = flag;
+            this.kob_RevVol.Enabled = reverbEnabled;
+            this.kob_Delay.Enabled = reverbEnabled;
             // With the knobs disabled, showing 0 may raise ValueChanged, which writes 0 into
             // RevPar and starts the send timer. RefreshForm can therefore push zeros to the
             // device.
-            this.kob_RevVol.Value = flag ? CSysMess.Dm.RevPar.RevVol : 0;
-            this.kob_Delay.Value = flag ? CSysMess.Dm.RevPar.Delay : 0;
+            this.kob_RevVol.Value = reverbEnabled ? CSysMess.Dm.RevPar.RevVol : 0;
+            this.kob_Delay.Value = reverbEnabled ? CSysMess.Dm.RevPar.Delay : 0;
             this.btn_Dodge.Selected = Convert.ToBoolean(CSysMess.Dm.VolPar.Dodge);
             this.btn_AccIn.Selected = Convert.ToBoolean(CSysMess.Dm.VolPar.AccIn);
             this.btn_Noise.Selected = Convert.ToBoolean(CSysMess.Dm.VolStat.Noise);
@@ -149,10 +149,10 @@ namespace AppClient
                 {
                     continue;
                 }
-                SelectButton button2 = control as SelectButton;
+                SelectButton keyButton = control as SelectButton;
                 // Radio behaviour: only the clicked key button stays selected.
-                button2.Selected = button.Name == button2.Name;
-                button2.FontColor = button2.Selected ? Color.White : Color.FromArgb(150, 150, 150);
+                keyButton.Selected = button.Name == keyButton.Name;
+                keyButton.FontColor = keyButton.Selected ? Color.White : Color.FromArgb(150, 150, 150);
             }
             byte key = byte.Parse(button.Name.Replace("btn_", ""));
             CSysMess.Dm.VolMode.Mode = key;
