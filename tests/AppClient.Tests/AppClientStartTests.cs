@@ -50,9 +50,6 @@ static class AppWindow
                 t.Start();
                 Assert.True(shown.WaitOne(30000));
                 Assert.Null(error);
-                // Disposing (not closing, whose handler ends the process) lets the window's thread end
-                // before the test domain unloads; a thread aborted inside a paint hangs the run.
-                AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { _main.Invoke(new MethodInvoker(_main.Dispose)); t.Join(5000); } catch { } };
                 return _main;
             }
         }

@@ -94,7 +94,8 @@ public class SoundPageTests
     {
         Directory.CreateDirectory(dir);
         string path = Path.Combine(dir, name + ".mp3");
-        Process.Start(new ProcessStartInfo("bash", "-c \"head -c " + seconds * 88200 + " /dev/zero | lame --quiet -r -s 44.1 --bitwidth 16 -m m - " + path + "\"") { UseShellExecute = false }).WaitForExit();
+        using (Process p = Process.Start(new ProcessStartInfo("bash", "-c \"head -c " + seconds * 88200 + " /dev/zero | lame --quiet -r -s 44.1 --bitwidth 16 -m m - " + path + "\"") { UseShellExecute = false }))
+            p.WaitForExit();
         return path;
     }
 

@@ -150,7 +150,7 @@ public class UpdateAboutExitTests
     {
         string dir = Path.Combine(Path.GetTempPath(), "AppClient" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(dir, "SpeTemp"));
-        foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+        foreach (string f in Directory.GetFiles(Path.GetDirectoryName(typeof(FrmMain).Assembly.Location)))
             File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
         File.WriteAllBytes(Path.Combine(dir, "temp.mp3"), new byte[10]);
         File.WriteAllBytes(Path.Combine(dir, "SpeTemp", "spem1.mp3"), new byte[10]);
@@ -180,6 +180,7 @@ public class UpdateAboutExitTests
         finally
         {
             if (!p.HasExited) { p.Kill(); p.WaitForExit(5000); }
+            p.Dispose();
             Directory.Delete(dir, true);
         }
     }
